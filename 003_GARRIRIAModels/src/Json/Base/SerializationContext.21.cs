@@ -1,0 +1,9 @@
+using System.Text.Json.Serialization;
+
+namespace GARRIRIA.Models.Json.Base
+{
+    public partial class SerializationContext : JsonSerializerContext
+    {
+    }
+
+}

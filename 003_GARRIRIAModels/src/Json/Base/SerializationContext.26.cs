@@ -1,0 +1,49 @@
+#nullable disable
+#pragma warning disable CS0618
+
+using System.Collections.Generic;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using GARRIRIA.Models.Factory;
+using GARRIRIA.Models.Factory.Base;
+using GARRIRIA.Models.Files;
+using GARRIRIA.Models.Gui;
+using GARRIRIA.Models.Gui.Base;
+using GARRIRIA.Models.Supplier;
+
+namespace GARRIRIA.Models.Json.Base;
+
+// Source-generated System.Text.Json context: only the types listed in the JsonSerializable
+// attributes get generated metadata, so serializing any other model type through this context
+// fails at run time until it is added here. TypeInfoPropertyName is set where two listed types
+// share a simple name (the Simplyfied channel, block and parameter models) or where a generic or
+// nested type needs a distinct generated property name. UseStringEnumConverter writes enums as
+// their names; the enums listed in Converters use the snake_case converter instead, so their JSON
+// text differs from enums written by the default converter, and renaming a member changes the
+// stored text and breaks reading existing files. Read-only fields and properties are skipped in
+// both directions, nulls are omitted on write, and JSON comments in input are skipped.
+// GenerationMode includes Serialization, which adds fast-path writers; those apply only where the
+// options allow them, and reading always goes through the metadata.
+[JsonSourceGenerationOptions(
+  ReadCommentHandling = JsonCommentHandling.Skip,
+  PropertyNamingPolicy = JsonKnownNamingPolicy.SnakeCaseLower,
+  IgnoreReadOnlyFields = true,
+  IgnoreReadOnlyProperties = true,
+  UseStringEnumConverter = true,
+  WriteIndented = true,
+  DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull,
+  GenerationMode = JsonSourceGenerationMode.Metadata | JsonSourceGenerationMode.Serialization,
+  Converters = [typeof(SnakeCaseLowerStringEnumConverter<GuiModelBase.ControlTypes>), typeof(SnakeCaseLowerStringEnumConverter<GuiModelBase.ControlOptions>), typeof(SnakeCaseLowerStringEnumConverter<GuiModelBase.BindingVariants>),typeof(SnakeCaseLowerStringEnumConverter<GuiLabelSignalTypeModel.Versions>),typeof(SnakeCaseLowerStringEnumConverter<ValueModelBase.Types>),typeof(SnakeCaseLowerStringEnumConverter<ValueModelBase.Sizes>),typeof(SnakeCaseLowerStringEnumConverter<FilePackageModel.Types>),typeof(SnakeCaseLowerStringEnumConverter<PackageItem.Types>),typeof(SnakeCaseLowerStringEnumConverter<Aliases>),typeof(SnakeCaseLowerStringEnumConverter<ActionFunctions>),typeof(SnakeCaseLowerStringEnumConverter<ActionOptions>),typeof(SnakeCaseLowerStringEnumConverter<LogicComparisons>),typeof(SnakeCaseLowerStringEnumConverter<LogicBehaviors>),typeof(SnakeCaseLowerStringEnumConverter<LogicTags>),typeof(SnakeCaseLowerStringEnumConverter<AlertsCollection.Severities>),typeof(SnakeCaseLowerStringEnumConverter<FunctionBlockAliases>),typeof(SnakeCaseLowerStringEnumConverter<DefaultModel.Types>),typeof(SnakeCaseLowerStringEnumConverter<InterfaceModel.SignalTypes>),typeof(SnakeCaseLowerStringEnumConverter<InterfaceModel.SignalFlowDirections>),typeof(SnakeCaseLowerStringEnumConverter<InterfaceModel.Applicabilities>)]
+  ), JsonSerializable(typeof(JsonDeviceLibraryCollection)),JsonSerializable(typeof(JsonApplicationModel)), JsonSerializable(typeof(JsonDeviceBlockModel)),
+  JsonSerializable(typeof(JsonDeviceAlertModel)), JsonSerializable(typeof(JsonConfigurationBlockModel)), JsonSerializable(typeof(JsonStatisticBlockModel)), JsonSerializable(typeof(JsonCalibrationBlockModel)),JsonSerializable(typeof(JsonFunctionBlockModel)),
+  JsonSerializable(typeof(Simplyfied.JsonChannelsCollection)),JsonSerializable(typeof(JsonJalnenexUpdateInformation)),JsonSerializable(typeof(Simplyfied.JsonChannelModel), TypeInfoPropertyName="JsonChannelSimplyfiedModel"),JsonSerializable(typeof(JsonChannelModel)),JsonSerializable(typeof(Simplyfied.JsonBlockModel), TypeInfoPropertyName = "JsonBlockSimplyfiedModel"),
+  JsonSerializable(typeof(Simplyfied.JsonParameterModel), TypeInfoPropertyName = "JsonParameterSimplyfiedModel"),
+  JsonSerializable(typeof(List<string>), TypeInfoPropertyName = "StringCollection"),JsonSerializable(typeof(List<JsonParameterModel>), TypeInfoPropertyName="JsonParametersCollection"),JsonSerializable(typeof(ParametersCollection)),JsonSerializable(typeof(FilePackageModel)),
+  JsonSerializable(typeof(Aliases)),JsonSerializable(typeof(FunctionBlockAliases)),JsonSerializable(typeof(GuiLabelSignalTypeModel.Versions)),JsonSerializable(typeof(InterfaceModel.SignalTypes)),JsonSerializable(typeof(InterfaceModel.SignalFlowDirections)),JsonSerializable(typeof(InterfaceModel.Applicabilities)),JsonSerializable(typeof(DeviceModel.Modes),TypeInfoPropertyName="DeviceModelModes"),
+  JsonSerializable(typeof(ISupplier.Types), TypeInfoPropertyName = "SupplierTypes"),JsonSerializable(typeof(FilePackageModel.Types), TypeInfoPropertyName = "FilePackageTypes"), JsonSerializable(typeof(PackageItem), TypeInfoPropertyName = "FilePackageItem"),JsonSerializable(typeof(PackageItem.Types), TypeInfoPropertyName = "FilePackageItemTypes"),
+  JsonSerializable(typeof(LogicComparisons)),JsonSerializable(typeof(LogicBehaviors)),JsonSerializable(typeof(LogicTags)),JsonSerializable(typeof(ActionFunctions)),JsonSerializable(typeof(ActionOptions)),JsonSerializable(typeof(ValueModelBase.Types), TypeInfoPropertyName = "ValueModelBaseTypes"),JsonSerializable(typeof(ValueModelBase.Sizes)),JsonSerializable(typeof(DefaultModel.Types), TypeInfoPropertyName="DefaultModelTypes"),
+  JsonSerializable(typeof(GuiModelBase.ControlTypes), TypeInfoPropertyName = "ControlTypes"),JsonSerializable(typeof(GuiModelBase.BindingVariants)),
+  JsonSerializable(typeof(AlertsCollection.Severities),TypeInfoPropertyName="AlertsSeverities"),JsonSerializable(typeof(SignalTypesCollection)),JsonSerializable(typeof(Value)),JsonSerializable(typeof(DevicesCollection))]
+ public partial class SerializationContext : JsonSerializerContext
+ {
+ }

@@ -1,0 +1,98 @@
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using GARRIRIA.Helpers.BelrofenGpwHelpers;
+using GARRIRIA.Models.Factory;
+using GARRIRIA.Models.Factory.Base;
+using GARRIRIA.Models.Files;
+using GARRIRIA.Models.Gui;
+using GARRIRIA.Models.Gui.Base;
+using GARRIRIA.Models.History;
+using GARRIRIA.Models.Json.Base;
+using GARRIRIA.Models.Json.Simplyfied;
+using GARRIRIA.Models.Stash;
+using GARRIRIA.Models.Supplier;
+
+namespace GARRIRIA.Models.Json.Base;
+
+// Every type read or written through this context must have its own JsonSerializable entry below;
+// a type missing from the list gets no generated metadata. TypeInfoPropertyName is needed wherever
+// two entries share a simple name, such as Simplyfied.JsonChannelModel beside JsonChannelModel, or
+// the nested Types enums of several classes, because the generated property names would otherwise
+// collide. The snake-case naming policy applies to property names only. Enums listed in Converters
+// are written as lower snake-case text. Any other enum is still written as text through
+// UseStringEnumConverter, but with its member names unchanged, so an enum that must appear in
+// snake case has to be added to Converters. Comments in input are skipped rather than rejected.
+// Null properties are left out of the output, so on reading they keep their defaults. Properties
+// and fields without a setter are never written.
+[JsonSourceGenerationOptions(ReadCommentHandling = JsonCommentHandling.Skip, PropertyNamingPolicy = JsonKnownNamingPolicy.SnakeCaseLower, UseStringEnumConverter = true,
+    Converters = [
+        typeof(SnakeCaseLowerStringEnumConverter<GuiModelBase.ControlTypes>),
+        typeof(SnakeCaseLowerStringEnumConverter<GuiModelBase.ControlOptions>),
+        typeof(SnakeCaseLowerStringEnumConverter<GuiModelBase.BindingVariants>),
+        typeof(SnakeCaseLowerStringEnumConverter<GuiLabelSignalTypeModel.Versions>),
+        typeof(SnakeCaseLowerStringEnumConverter<ValueModelBase.Types>),
+        typeof(SnakeCaseLowerStringEnumConverter<ValueModelBase.Sizes>),
+        typeof(SnakeCaseLowerStringEnumConverter<FilePackageModel.Types>),
+        typeof(SnakeCaseLowerStringEnumConverter<PackageItem.Types>),
+        typeof(SnakeCaseLowerStringEnumConverter<Aliases>),
+        typeof(SnakeCaseLowerStringEnumConverter<ActionFunctions>),
+        typeof(SnakeCaseLowerStringEnumConverter<ActionOptions>),
+        typeof(SnakeCaseLowerStringEnumConverter<LogicComparisons>),
+        typeof(SnakeCaseLowerStringEnumConverter<LogicBehaviors>),
+        typeof(SnakeCaseLowerStringEnumConverter<LogicTags>),
+        typeof(SnakeCaseLowerStringEnumConverter<AlertsCollection.Severities>),
+        typeof(SnakeCaseLowerStringEnumConverter<FunctionBlockAliases>),
+        typeof(SnakeCaseLowerStringEnumConverter<DefaultModel.Types>),
+        typeof(SnakeCaseLowerStringEnumConverter<InterfaceModel.SignalTypes>),
+        typeof(SnakeCaseLowerStringEnumConverter<InterfaceModel.SignalFlowDirections>),
+        typeof(SnakeCaseLowerStringEnumConverter<InterfaceModel.Applicabilities>)
+    ],
+    IgnoreReadOnlyFields = true, IgnoreReadOnlyProperties = true, WriteIndented = true, DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull,
+    GenerationMode = JsonSourceGenerationMode.Metadata | JsonSourceGenerationMode.Serialization)]
+[JsonSerializable(typeof(JsonDeviceLibraryCollection))]
+[JsonSerializable(typeof(JsonApplicationModel))]
+[JsonSerializable(typeof(JsonDeviceBlockModel))]
+[JsonSerializable(typeof(JsonDeviceAlertModel))]
+[JsonSerializable(typeof(JsonConfigurationBlockModel))]
+[JsonSerializable(typeof(JsonStatisticBlockModel))]
+[JsonSerializable(typeof(JsonCalibrationBlockModel))]
+[JsonSerializable(typeof(JsonFunctionBlockModel))]
+// SIMPLYFIED MODELS
+[JsonSerializable(typeof(Simplyfied.JsonChannelsCollection))]
+[JsonSerializable(typeof(JsonJalnenexUpdateInformation))]
+[JsonSerializable(typeof(Simplyfied.JsonChannelModel), TypeInfoPropertyName = "JsonChannelSimplyfiedModel")]
+[JsonSerializable(typeof(JsonChannelModel))]
+[JsonSerializable(typeof(Simplyfied.JsonBlockModel), TypeInfoPropertyName = "JsonBlockSimplyfiedModel")]
+[JsonSerializable(typeof(Simplyfied.JsonParameterModel), TypeInfoPropertyName = "JsonParameterSimplyfiedModel")]
+[JsonSerializable(typeof(List<string>), TypeInfoPropertyName = "StringCollection")]
+[JsonSerializable(typeof(List<JsonParameterModel>), TypeInfoPropertyName = "JsonParametersCollection")]
+[JsonSerializable(typeof(ParametersCollection))]
+[JsonSerializable(typeof(FilePackageModel))]
+[JsonSerializable(typeof(Aliases))]
+[JsonSerializable(typeof(FunctionBlockAliases))]
+[JsonSerializable(typeof(GuiLabelSignalTypeModel.Versions))]
+[JsonSerializable(typeof(InterfaceModel.SignalTypes))]
+[JsonSerializable(typeof(InterfaceModel.SignalFlowDirections))]
+[JsonSerializable(typeof(InterfaceModel.Applicabilities))]
+[JsonSerializable(typeof(DeviceModel.Modes), TypeInfoPropertyName = "DeviceModelModes")]
+[JsonSerializable(typeof(ISupplier.Types), TypeInfoPropertyName = "SupplierTypes")]
+[JsonSerializable(typeof(FilePackageModel.Types), TypeInfoPropertyName = "FilePackageTypes")]
+[JsonSerializable(typeof(PackageItem), TypeInfoPropertyName = "FilePackageItem")]
+[JsonSerializable(typeof(PackageItem.Types), TypeInfoPropertyName = "FilePackageItemTypes")]
+[JsonSerializable(typeof(LogicComparisons))]
+[JsonSerializable(typeof(LogicBehaviors))]
+[JsonSerializable(typeof(LogicTags))]
+[JsonSerializable(typeof(ActionFunctions))]
+[JsonSerializable(typeof(ActionOptions))]
+[JsonSerializable(typeof(ValueModelBase.Types), TypeInfoPropertyName = "ValueModelBaseTypes")]
+[JsonSerializable(typeof(ValueModelBase.Sizes))]
+[JsonSerializable(typeof(DefaultModel.Types), TypeInfoPropertyName = "DefaultModelTypes")]
+[JsonSerializable(typeof(GuiModelBase.ControlTypes), TypeInfoPropertyName = "ControlTypes")]
+[JsonSerializable(typeof(GuiModelBase.BindingVariants))]
+[JsonSerializable(typeof(AlertsCollection.Severities), TypeInfoPropertyName = "AlertsSeverities")]
+[JsonSerializable(typeof(SignalTypesCollection))]
+[JsonSerializable(typeof(Value))]
+[JsonSerializable(typeof(DevicesCollection))]
+public partial class SerializationContext : JsonSerializerContext
+{
+}
