@@ -50,7 +50,7 @@ public class BrokerModel : ObservableObject
 
     private void RemoveAllOrdersByDevice(DeviceModel device)
     {
-        if (Contractors.TryGet(device, out var guid))
+        if (Contractors.TryGet(device, out Guid guid))
         {
             // Takes a snapshot with ToList so that removing items does not change the dictionary
             // while it is being enumerated.
@@ -63,7 +63,7 @@ public class BrokerModel : ObservableObject
     /// <summary>
     /// An order whose Id is already queued is silently ignored.
     /// </summary>
-    public void Inject(IOrder order) => _orders.TryAdd(id: order.Id, value: order);
+    public void Inject(IOrder order) => _orders.TryAdd(key: order.Id, value: order);
     public void Dismiss(DeviceModel device)
     {
         RemoveAllOrdersByDevice(device);
@@ -118,7 +118,7 @@ public class BrokerModel : ObservableObject
             {
                 // Send only the orders untouched
                 var order = _orders.Values.FirstOrDefault(x => x.State == IOrder.States.Untouched);
-                if (order is not null) if (Contractors.TryGet(order.ContractorId, out var supplier)) order.Send(supplier);
+                if (order is not null) if (Contractors.TryGet(order.ContractorId, out Supplier.SupplierModel supplier)) order.Send(supplier);
                 // The returned awaitable is never awaited, so this call does not yield.
                 Task.Yield();
 
@@ -139,9 +139,9 @@ public class BrokerModel : ObservableObject
             {
                 foreach (var (guid, _) in Contractors)
                 {
-                    if (Contractors.TryGet(id: guid, value: out DeviceModel device) 
+                    if (Contractors.TryGet(guid: guid, device: out DeviceModel device) 
                         && device is not null
-                        && Contractors.TryGet(guid, out var supplier)
+                        && Contractors.TryGet(guid, out Supplier.SupplierModel supplier)
                         && supplier is not null)
                         switch (device.Mode)
                         {
@@ -149,7 +149,7 @@ public class BrokerModel : ObservableObject
                                 {
                                     try
                                     {
-                                        var response = Supplier.Extensions.ToResponse(supplier.Output);
+                                        var response = supplier.Output.ToResponse();
                                         if (response is not null)
                                         {
                                             // Replies are matched by device and message id. An
@@ -171,7 +171,7 @@ public class BrokerModel : ObservableObject
                             case DeviceModel.Modes.Bootloader:
                                 {
                                     // bootloader binary protocol
-                                    var frame = Supplier.Extensions.ToFrame(supplier.Output);
+                                    var frame = supplier.Output.ToFrame();
                                     if (frame is not null)
                                     {
                                         // Bootloader frames have no id, so the first queued order

@@ -10,6 +10,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
 using GARRIRIA.Models.Factory;
+using GARRIRIA.Models.Broker.Base;
 using GARRIRIA.Models.Factory.Base;
 using GARRIRIA.Models.Smp;
 using GARRIRIA.Models.Zephir.Base;
@@ -126,7 +127,7 @@ namespace GARRIRIA.Models.Broker
         {
             // The entry is removed only after Close succeeds. If Close throws, the contractor
             // stays registered.
-            if (TryGet(device, out var guid) && TryGetValue(guid, out var contractor))
+            if (TryGet(device, out Guid guid) && TryGetValue(guid, out var contractor))
             {
                 if(contractor.Supplier != null)
                 {
@@ -196,7 +197,7 @@ namespace GARRIRIA.Models.Broker
             {
                 if(device.FactoryService.Broker.Contractors.TryAdd(device, out var guid))
                 {
-                    var order = new ProtobufOrder(guid, frame.ToRequest());
+                    var order = new CborOrder(guid, frame);
 
                     device.FactoryService.Broker.Inject(order);
 
@@ -377,9 +378,9 @@ namespace GARRIRIA.Models.Broker
                 var request = new Request().Prepared(RequestTypes.SetParameter,
                         functionBlockId: parameter.Address.FunctionBlockId,
                         parameterId: parameter.Address.Id,
-                        parameterIndex: (uint)index,
+                        index: (uint)index,
                         channelId: parameter.Address.ChannelId,
-                        value: parameter.ToParValue(index, overrideValue));
+                        parValue: parameter.ToParValue(index, overrideValue));
 
                 var response = await parameter.Address.Device.ProtobufResponseAsync(request);
                 if (response is null) return false;
@@ -423,7 +424,7 @@ namespace GARRIRIA.Models.Broker
                 var request = new Request().Prepared(factory ? RequestTypes.GetFactoryParameter : RequestTypes.GetParameter,
                        functionBlockId: parameter.Address.FunctionBlockId,
                        parameterId: parameter.Address.Id,
-                       parameterIndex: index,
+                       index: index,
                        channelId: parameter.Address.ChannelId);
 
                 var response = await parameter.Address.Device.ProtobufResponseAsync(request);

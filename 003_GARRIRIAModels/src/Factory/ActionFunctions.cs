@@ -21,5 +21,8 @@ public enum ActionFunctions
     AdjustMinimalValueBoundaryOnAddressChange,
     AdjustMaximalValueBoundaryOnAddressChange,
     SetMinimalAndMaximalValuesBasedOnInterfaceAndSignalTypeOnAddressChange,
-    SetMinimalAndMaximalValuesBasedOnInterfaceOnAddressChange
+    SetMinimalAndMaximalValuesBasedOnInterfaceOnAddressChange,
+    IsReadonly,
+    OnRead,
+    OnWrite
 }

@@ -65,7 +65,7 @@ public class ActionModel : ObservableObject, IDisposable
                 {
                     // Only edge logics were subscribed in PrepareBindings, so only those are
                     // unsubscribed here.
-                    if (logic.TriggerSource != null && logic.Behave == Behaves.Edge)
+                    if (logic.TriggerSource != null && logic.Behave == LogicBehaviors.Triggering)
                     {
                         logic.TriggerSource.PropertyChanged -= this.OnValueChanged;
                     }
@@ -100,7 +100,7 @@ public class ActionModel : ObservableObject, IDisposable
                     if (logic.Device?.Context != null
                         && logic.Device.Context.TryGet(logic, out var liveValue))
                     {
-                        if (logic.Behave == Behaves.Edge)
+                        if (logic.Behave == LogicBehaviors.Triggering)
                         {
                             // Calling this twice subscribes the handler twice, so Run would fire
                             // twice per change.
@@ -119,7 +119,7 @@ public class ActionModel : ObservableObject, IDisposable
                     if (logic.Device?.Context != null
                         && logic.Device.Context.TryGet(logic, options, out var parameter))
                     {
-                        if (logic.Behave == Behaves.Edge)
+                        if (logic.Behave == LogicBehaviors.Triggering)
                         {
                             parameter.PropertyChanged += OnValueChanged;
                         }

@@ -12,6 +12,8 @@ namespace GARRIRIA.Models.Factory
     {
         private uint _value;
 
+        public static readonly BelrofenVersion Undefined = new(0u);
+
         public BelrofenVersion(uint value)
         {
             _value = value;

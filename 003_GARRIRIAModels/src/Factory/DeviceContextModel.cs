@@ -1,6 +1,5 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using GARRIRIA.Models.Factory.Base;
-using GARRIRIA.Models.Factory.FunctionBlocks;
 using GARRIRIA.Models.Gui.Base;
 using System;
 using System.Collections.Generic;
@@ -157,7 +156,7 @@ namespace GARRIRIA.Models.Factory
             {
                 // An alias is used only when no numeric id is given. Any nonzero id takes
                 // precedence over the alias.
-                if (address.Alias != Aliases.None && address.Id == 0)
+                if (address.Alias != Aliases.Undefined && address.Id == 0)
                     block.GetParameters(controlOptions).TryGet(address.Alias, out parameter);
                 else
                     block.GetParameters(controlOptions).TryGetValue(address.Id, out parameter);
@@ -180,7 +179,7 @@ namespace GARRIRIA.Models.Factory
             block = null;
 
             // Verweis direkt auf Device
-            if (address.ChannelId == address.Device?.Context?.ChannelId && address.FunctionBlockAlias == FunctionBlockAliases.None && Blocks.TryGet(address.FunctionBlockId, out FunctionBlockAliases deviceBlockAlias))
+            if (address.ChannelId == address.Device?.Context?.ChannelId && address.FunctionBlockAlias == FunctionBlockAliases.Undefined && Blocks.TryGet(address.FunctionBlockId, out FunctionBlockAliases deviceBlockAlias))
             {
                 // Blocks.TryGet(id, out alias) maps the numeric block id to its alias first,
                 // because device blocks are stored keyed by alias.
@@ -192,7 +191,7 @@ namespace GARRIRIA.Models.Factory
             {
                 // An address with no block id and no alias, or with the Channel alias, refers to
                 // the channel itself. It matches only if the channel is assignable to TBlock.
-                if (((address.FunctionBlockId == 0 && address.FunctionBlockAlias == FunctionBlockAliases.None) || address.FunctionBlockAlias == FunctionBlockAliases.Channel) && channel as TBlock is TBlock b)
+                if (((address.FunctionBlockId == 0 && address.FunctionBlockAlias == FunctionBlockAliases.Undefined) || address.FunctionBlockAlias == FunctionBlockAliases.Channel) && channel as TBlock is TBlock b)
                     block = b;
 
                 else if (address.FunctionBlockId > 0 && channel.FunctionBlocks.TryGetValue(address.FunctionBlockId, out FunctionBlockModel? functionBlock))
@@ -201,7 +200,7 @@ namespace GARRIRIA.Models.Factory
 
             // The alias fallback runs only when the id-based lookup found nothing. A wrong id can
             // therefore still resolve through its alias.
-            if (block == null && address.FunctionBlockAlias != FunctionBlockAliases.None)
+            if (block == null && address.FunctionBlockAlias != FunctionBlockAliases.Undefined)
                 switch (address.FunctionBlockAlias)
                 {
                     case FunctionBlockAliases.DeviceAlert:
@@ -282,7 +281,7 @@ namespace GARRIRIA.Models.Factory
             }
             // The alias fallback mirrors the block lookup, but it does not cover every device
             // alias; unlisted aliases fall through to the channel function block by numeric id.
-            if (liveValue == null && address.FunctionBlockAlias != FunctionBlockAliases.None)
+            if (liveValue == null && address.FunctionBlockAlias != FunctionBlockAliases.Undefined)
             {
                 switch (address.FunctionBlockAlias)
                 {
@@ -374,13 +373,13 @@ namespace GARRIRIA.Models.Factory
                     if (digitalInputCount.Value.ToUint() > 0)
                         for (uint i = 0; i < digitalInputCount.Value.ToUint(); ++i)
                             /// NEW: Id used as index begins with 0 and cursor '0' means all! Additionally the DisplayIndex with the idx + 1.
-                            Interfaces.Add(new(i, (uint)InterfaceModel.DigitalSignalTypes.DigitalInput, InterfaceModel.SignalFlowDirections.Input, InterfaceModel.SignalTypes.DigitalInput, "input_digital", (i + 1).ToString()));
+                            Interfaces.Add(new(i, (uint)InterfaceModel.BaseIndexes.Digital, InterfaceModel.SignalFlowDirections.Input, InterfaceModel.SignalTypes.Digital, "input_digital", (i + 1).ToString()));
 
                 if (configBlock.Parameters.TryGet(Aliases.DigitalOutputCount, out var digitalOutputCount))
                     if (digitalOutputCount.Value.ToUint() > 0)
                         for (uint i = 0; i < digitalOutputCount.Value.ToUint(); ++i)
                             /// NEW: Id used as index begins with 0 and cursor '0' means all! Additionally the DisplayIndex with the idx + 1.
-                            Interfaces.Add(new(i, (uint)InterfaceModel.DigitalSignalTypes.DigitalInput, InterfaceModel.SignalFlowDirections.Output, InterfaceModel.SignalTypes.DigitalInput, "output_digital", (i + 1).ToString()));
+                            Interfaces.Add(new(i, (uint)InterfaceModel.BaseIndexes.Digital, InterfaceModel.SignalFlowDirections.Output, InterfaceModel.SignalTypes.Digital, "output_digital", (i + 1).ToString()));
 
                 // Solenoids are labelled with letters instead of numbers: index 0 is "A", 1 is
                 // "B", and so on.
@@ -388,7 +387,7 @@ namespace GARRIRIA.Models.Factory
                     if (sol.Value.ToUint() > 0)
                         /// NEW: Id used as index begins with 0 and cursor '0' means all! Additionally the DisplayIndex with the idx + 1.
                         for (uint i = 0; i < sol.Value.ToUint(); ++i)
-                            Interfaces.Add(new(i, (uint)InterfaceModel.PwmSignalTypes.Solenoid, InterfaceModel.SignalFlowDirections.Output, InterfaceModel.SignalTypes.Solenoid, "solenoid", Convert.ToChar(65 + i).ToString()));
+                            Interfaces.Add(new(i, (uint)InterfaceModel.BaseIndexes.Solenoid, InterfaceModel.SignalFlowDirections.Output, InterfaceModel.SignalTypes.Solenoid, "solenoid", Convert.ToChar(65 + i).ToString()));
             }
         }
 

@@ -34,10 +34,10 @@ public class DeviceModel(IFactoryService factoryService) : ObservableObject, IDi
     private bool _disposed = false;
     private DeviceContextModel? _context = null;
 
-    private BelrofenVersion? _belrofenVersion = null;
+    private BelrofenVersion _belrofenVersion = BelrofenVersion.Undefined;
     private bool _isModified = false;
 
-    private ISupplier.Types _interface = ISupplier.Types.Unknown;
+    private ISupplier.Types _interface = ISupplier.Types.None;
     private bool _isAvailable = false;
     private bool _isAlreadyInUse = false;
     private bool _isSupported = false;
@@ -45,7 +45,7 @@ public class DeviceModel(IFactoryService factoryService) : ObservableObject, IDi
 
     private Modes _mode = Modes.Undetermined;
     private SessionModel? _session = null;
-    private SessionState _belrofenSessionState = SessionState.Unknown;
+    private SessionState _belrofenSessionState = SessionState.Undefined;
 
     private string _belrofenGuid = string.Empty;
     private string _articleNumber = string.Empty;
@@ -69,7 +69,7 @@ public class DeviceModel(IFactoryService factoryService) : ObservableObject, IDi
 
     public string BelrofenGuid { get => _belrofenGuid; set => SetProperty(ref _belrofenGuid, value); }
 
-    public BelrofenVersion? BelrofenVersion { get => _belrofenVersion; set => SetProperty(ref _belrofenVersion, value); }
+    public BelrofenVersion BelrofenVersion { get => _belrofenVersion; set => SetProperty(ref _belrofenVersion, value); }
 
     public string ArticleNumber { get => _articleNumber; set => SetProperty(ref _articleNumber, value); }
 
@@ -372,7 +372,7 @@ public class DeviceModel(IFactoryService factoryService) : ObservableObject, IDi
 
         if (Context is not null)
         {
-            BelrofenVersion? belrofenVersion = BelrofenVersion;
+            BelrofenVersion belrofenVersion = BelrofenVersion;
 
             if (Context.Blocks.TryGet(FunctionBlockAliases.Configuration, out ConfigurationBlockModel? configurationModel) is true)
             {
@@ -760,7 +760,7 @@ public class DeviceModel(IFactoryService factoryService) : ObservableObject, IDi
                 // finalize request. If a write throws, the finalize request is not sent.
                 if (preset.HasFlag(TransmitPresets.Standard))
                 {
-                    await this.ProtobufResponseAsync(new Request().Prepared(RequestTypes.DeviceWritePrepare), true, true);
+                    await this.ProtobufResponseAsync(new Request().Prepared(RequestTypes.StartParameterFileTransfer), true, true);
 
                     if (Context.Blocks.TryGet(FunctionBlockAliases.Device, out DeviceBlockModel? deviceBlock) is true)
                     {
@@ -774,7 +774,7 @@ public class DeviceModel(IFactoryService factoryService) : ObservableObject, IDi
 
                     await Context.Channels.Transmit();
 
-                    await this.ProtobufResponseAsync(new Request().Prepared(RequestTypes.DeviceWriteFinalize), true, true);
+                    await this.ProtobufResponseAsync(new Request().Prepared(RequestTypes.EndParameterFileTransfer), true, true);
                 }
             }
             catch (Exception e)
@@ -792,7 +792,7 @@ public class DeviceModel(IFactoryService factoryService) : ObservableObject, IDi
             if (Context is not null)
             {
                 // Resets alerts only for the currently selected channel.
-                await this.ProtobufResponseAsync(new Request().Prepared(RequestTypes.DeviceAlertReset, null, null, 0, Context.SelectedChannelId), true, true);
+                await this.ProtobufResponseAsync(new Request().Prepared(RequestTypes.ResetAlerts, null, null, 0, Context.SelectedChannelId), true, true);
             }
         }
     }
@@ -805,7 +805,7 @@ public class DeviceModel(IFactoryService factoryService) : ObservableObject, IDi
     {
         if (IsConnected)
         {
-            await this.ProtobufResponseAsync(new Request().Prepared(RequestTypes.RestoreFactorySettings), true, true);
+            await this.ProtobufResponseAsync(new Request().Prepared(RequestTypes.RestoreFactoryParameters), true, true);
         }
         else
         {

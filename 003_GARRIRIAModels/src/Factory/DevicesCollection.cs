@@ -11,7 +11,6 @@ using Microsoft.Extensions.Logging;
 using GARRIRIA.Models.Broker;
 using GARRIRIA.Models.Json.Base;
 using GARRIRIA.Models.Messages;
-using GARRIRIA.Models.Serial;
 using GARRIRIA.Models.Smp;
 using GARRIRIA.Models.Zephir;
 using GARRIRIA.Services.Factory;
@@ -219,11 +218,11 @@ public class DevicesCollection : ObservableCollection<DeviceModel>
                   
                     if (device.Context != null && device.Context.Blocks.TryGet(FunctionBlockAliases.Configuration, out ConfigurationBlockModel? configurationBlock) && configurationBlock != null)
                     {
-                        if (configurationBlock.Parameters.TryGet(Aliases.DeviceType, out var idparam))
+                        if (configurationBlock.Parameters.TryGetId(Aliases.DeviceType, out var idparam))
                         {
                             // Each parameter is read only if the configuration block defines it. A
                             // null response leaves the earlier value untouched.
-                            var result = await device.ProtobufResponseAsync(new Request().Prepared(RequestTypes.CommandParameterGet, configurationBlock.Id, idparam, 0, configurationBlock.ChannelId), checkResponse: true, debugMode: true);
+                            var result = await device.ProtobufResponseAsync(new Request().Prepared(RequestTypes.GetParameter, configurationBlock.Id, idparam, 0, configurationBlock.ChannelId), ThrowOnNullResponse: true, ThrowOnErrors: true);
                             if(result != null)
                                 device.DeviceType = result.GetParameter.StringVal;
 
@@ -231,40 +230,40 @@ public class DevicesCollection : ObservableCollection<DeviceModel>
 
                         if (device.Context.Blocks.TryGet(FunctionBlockAliases.Device, out DeviceBlockModel? dBlock))
                         {
-                            if (dBlock.Parameters.TryGet(Aliases.Name, out var dparam))
+                            if (dBlock.Parameters.TryGetId(Aliases.Name, out var dparam))
                             {
-                                var result = await device.ProtobufResponseAsync(new Request().Prepared(RequestTypes.CommandParameterGet, dBlock.Id, dparam, 0, dBlock.ChannelId), checkResponse: true, debugMode: true);
+                                var result = await device.ProtobufResponseAsync(new Request().Prepared(RequestTypes.GetParameter, dBlock.Id, dparam, 0, dBlock.ChannelId), ThrowOnNullResponse: true, ThrowOnErrors: true);
                                 if(result != null)
                                     device.Name = result.GetParameter.StringVal;
                             }
                         }
 
-                        if (configurationBlock.Parameters.TryGet(Aliases.DeviceTypeCode, out var dtparam))
+                        if (configurationBlock.Parameters.TryGetId(Aliases.DeviceTypeCode, out var dtparam))
                         {
                             // Unlike the other reads, this one runs with debugMode false and also
                             // checks GetParameter for null.
-                            var result = await device.ProtobufResponseAsync(new Request().Prepared(RequestTypes.CommandParameterGet, configurationBlock.Id, dtparam, 0, configurationBlock.ChannelId), checkResponse: true, debugMode: false);
+                            var result = await device.ProtobufResponseAsync(new Request().Prepared(RequestTypes.GetParameter, configurationBlock.Id, dtparam, 0, configurationBlock.ChannelId), ThrowOnNullResponse: true, ThrowOnErrors: false);
                             if (result?.GetParameter != null)
                                 device.DeviceTypeCode = result.GetParameter.StringVal;
                         }
 
-                        if (configurationBlock.Parameters.TryGet(Aliases.ArticleNumber, out var anparam))
+                        if (configurationBlock.Parameters.TryGetId(Aliases.ArticleNumber, out var anparam))
                         {
-                            var result = await device.ProtobufResponseAsync(new Request().Prepared(RequestTypes.CommandParameterGet, configurationBlock.Id, anparam, 0, configurationBlock.ChannelId), checkResponse: true, debugMode: true);
+                            var result = await device.ProtobufResponseAsync(new Request().Prepared(RequestTypes.GetParameter, configurationBlock.Id, anparam, 0, configurationBlock.ChannelId), ThrowOnNullResponse: true, ThrowOnErrors: true);
                             if (result != null)
                                 device.ArticleNumber = result.GetParameter.StringVal;
                         }
 
-                        if (configurationBlock.Parameters.TryGet(Aliases.SerialNumber, out var snparam))
+                        if (configurationBlock.Parameters.TryGetId(Aliases.SerialNumber, out var snparam))
                         {
-                            var result = await device.ProtobufResponseAsync(new Request().Prepared(RequestTypes.CommandParameterGet, configurationBlock.Id, snparam, 0, configurationBlock.ChannelId), checkResponse: true, debugMode: true);
+                            var result = await device.ProtobufResponseAsync(new Request().Prepared(RequestTypes.GetParameter, configurationBlock.Id, snparam, 0, configurationBlock.ChannelId), ThrowOnNullResponse: true, ThrowOnErrors: true);
                             if (result != null)
                                 device.SerialNumber = result.GetParameter.StringVal;
                         }
 
-                        if (configurationBlock.Parameters.TryGet(Aliases.HardwareRevisionNumber, out var hnparam))
+                        if (configurationBlock.Parameters.TryGetId(Aliases.HardwareRevisionNumber, out var hnparam))
                         {
-                            var result = await device.ProtobufResponseAsync(new Request().Prepared(RequestTypes.CommandParameterGet, configurationBlock.Id, hnparam, 0, configurationBlock.ChannelId), checkResponse: true, debugMode: true);
+                            var result = await device.ProtobufResponseAsync(new Request().Prepared(RequestTypes.GetParameter, configurationBlock.Id, hnparam, 0, configurationBlock.ChannelId), ThrowOnNullResponse: true, ThrowOnErrors: true);
                             if (result != null)
                                 device.HardwareRevision = result.GetParameter.StringVal;
                         }
@@ -297,14 +296,14 @@ public class DevicesCollection : ObservableCollection<DeviceModel>
         {
             device.IsConnected = true;
 
-            if (await device.CborResponseAsync<BootloaderImagesCollection>(Frame.Create(Protocol.Groups.Image, Protocol.Operations.Read, Protocol.Commands.ImageState)) is
+            if (await device.CborResponseAsync<BootloaderImagesCollection>(Frame.Create(Protocol.Groups.IMAGE, Protocol.Operations.Read, Protocol.Commands.IMAGE_STATE)) is
                 { Images.Count: > 0 } imageList)
             {
                 // Only the first image's version is used.
                 imageVersion = new BelrofenVersion(imageList.Images.First().Version);
             }
 
-            if (await device.CborResponseAsync<WagInfo>(Frame.Create(Protocol.Groups.Waggle, Protocol.Operations.Read, Protocol.Commands.GetWagInfo)) is { } wagInfo)
+            if (await device.CborResponseAsync<WagInfo>(Frame.Create(Protocol.Groups.PER_USER, Protocol.Operations.Read, Protocol.Commands.PER_USER_CYVARIA)) is { } wagInfo)
             {
                 device.DeviceType = CoreResources.bootloader_mode;                
                 device.ArticleNumber = wagInfo.ArtNr;

@@ -207,7 +207,7 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
 
         // TargetVersion is only taken while the device is operational; in later phases it keeps
         // the value from the first call, and RestoreInfoBackup relies on it being set.
-        if (device.BelrofenSessionState == SessionState.Operational && _firmwareFilePackage.TryGet(PackageItem.Types.Firmware, device, out var result) == true)
+        if (device.BelrofenSessionState == SessionState.Ok && _firmwareFilePackage.TryGet(PackageItem.Types.Firmware, device, out var result) == true)
         {
             TargetVersion = result!.Version;
         }
@@ -229,7 +229,7 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
         {
             // Errors are ignored because the device leaves normal mode on this request and may not
             // answer cleanly.
-            await device.ProtobufResponseAsync(new Request().Prepared(RequestTypes.BootloaderMode), ignoreErrors: true);
+            await device.ProtobufResponseAsync(new Request().Prepared(RequestTypes.StartBootloader), ThrowOnErrors: false);
 
             Phase = Phases.RecoverDeliveryCondition;
         }
@@ -258,7 +258,7 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
             PackageItem.Types.Encrypted, filePath, device.BelrofenGuid), true);
 
         await device.Session!.SwitchUser();
-        await device.ProtobufResponseAsync(new Request().Prepared(RequestTypes.BootloaderMode), ignoreErrors: true);
+        await device.ProtobufResponseAsync(new Request().Prepared(RequestTypes.StartBootloader), ThrowOnErrors: false);
 
         Phase = Phases.FirmwareUpload;
     }
@@ -277,7 +277,7 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
                 byte[] cbor = Protocol.CreateCBOR((uint)offset, chunk, 0, (uint)splicer.Length, splicer.GetSHA256(), false);
                 // Sequence bytes count down from 255 and wrap every 255 chunks, e.g. seq 0 gives
                 // 255, seq 1 gives 254, seq 255 gives 255 again.
-                await device.CborResponseAsync<Dummy>(Models.Smp.Frame.Create(Protocol.Groups.Bootloader, Protocol.Operations.Write, Protocol.Commands.Image, (byte)(255 - (seq % 255)), cbor), true);
+                await device.CborResponseAsync<Dummy>(Models.Smp.Frame.Create(Protocol.Groups.IMAGE, Protocol.Operations.Write, Protocol.Commands.IMAGE_UPLOAD, (byte)(255 - (seq % 255)), cbor), true);
 
                 // Example: with 400 estimated chunks each chunk adds 0.25 percent, so seq 200
                 // gives 50.
@@ -288,9 +288,9 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
                 // The one-second wait comes before the image list is read and the reset is sent
                 // that reboots into the new firmware.
                 await Task.Delay(1000);
-                await device.CborResponseAsync<BootloaderImagesCollection>(Models.Smp.Frame.Create(Protocol.Groups.Bootloader, Protocol.Operations.Read, Protocol.Commands.Image, 0), true);
+                await device.CborResponseAsync<BootloaderImagesCollection>(Models.Smp.Frame.Create(Protocol.Groups.IMAGE, Protocol.Operations.Read, Protocol.Commands.IMAGE_STATE, 0), true);
 
-                await device.CborResponseAsync<Dummy>(Models.Smp.Frame.Create(Protocol.Groups.Default, Protocol.Operations.Write, Protocol.Commands.Reset, 0), true);
+                await device.CborResponseAsync<Dummy>(Models.Smp.Frame.Create(Protocol.Groups.OS, Protocol.Operations.Write, Protocol.Commands.OS_RESET, 0), true);
 
                 Phase = Phases.RestoreInfoBackup;
             };
@@ -310,7 +310,7 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
             HardwareRevisionNumber = device.HardwareRevision,
             Name = device.DeviceType
         };
-        await device.CborResponseAsync<Dummy>(Models.Smp.Frame.Create(Protocol.Groups.Default, Protocol.Operations.Write, Protocol.Commands.Reset, 0), true);
+        await device.CborResponseAsync<Dummy>(Models.Smp.Frame.Create(Protocol.Groups.OS, Protocol.Operations.Write, Protocol.Commands.OS_RESET, 0), true);
         Phase = Phases.RestoreInfoBackup;
     }
 
@@ -352,7 +352,7 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
             {
                 await configurationBlock!.Parameters.Transmit();
 
-                await device.ProtobufResponseAsync(new Request().Prepared(RequestTypes.SettingsPersist), ignoreErrors: true);
+                await device.ProtobufResponseAsync(new Request().Prepared(RequestTypes.SaveFactoryDefaults), ThrowOnErrors: false);
 
                 await device.Session!.Stop();
 
@@ -407,7 +407,7 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
                     // The software version parameter is overwritten with the flashed version so
                     // the restored settings do not carry the old one; the statistics block is sent
                     // only after this.
-                    parameter!.Value = TargetVersion!.ToNumericString();
+                    parameter!.Value = TargetVersion!.Value.ToNumericString();
                     await configurationBlock.Parameters.Transmit();
 
                     StatisticsBlockModel? statisticsBlock;
@@ -451,10 +451,10 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
 
         if (succeeded == true)
         {
-            await device.ProtobufResponseAsync(new Request().Prepared(RequestTypes.InfoPersist), ignoreErrors: true);
+            await device.ProtobufResponseAsync(new Request().Prepared(RequestTypes.SaveInfoParameter), ThrowOnErrors: false);
             // Marking the device operational here ends the session-state condition that sent it
             // into SaveInfo.
-            device.BelrofenSessionState = SessionState.Operational;
+            device.BelrofenSessionState = SessionState.Ok;
 
             Phase = Phases.Cleanup;
         }
@@ -468,7 +468,7 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
     private void SetPhaseDependingOnDeviceSituation(DeviceModel device)
     {
         if (Phase == Phases.Init && device.Mode == DeviceModel.Modes.Belrofen &&
-            device.BelrofenSessionState == SessionState.Operational &&
+            device.BelrofenSessionState == SessionState.Ok &&
             !string.IsNullOrEmpty(device.ArticleNumber) && !string.IsNullOrEmpty(device.SerialNumber) &&
             !string.IsNullOrEmpty(device.HardwareRevision))
         {
@@ -502,7 +502,7 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
 
         if (Phase == Phases.Init || Phase == Phases.RestoreInfoBackup)
         {
-            if (device.Mode == DeviceModel.Modes.Belrofen && device.BelrofenSessionState == SessionState.Created)
+            if (device.Mode == DeviceModel.Modes.Belrofen && device.BelrofenSessionState == SessionState.Unconfigured)
             {
                 Phase = Phases.SaveInfo;
             }

@@ -177,7 +177,7 @@ namespace GARRIRIA.Models.Factory
         /// <summary>
         /// When no alias matches, id is 0 and the result is false, so 0 alone does not mean found.
         /// </summary>
-        internal bool TryGet(Aliases alias, [NotNullWhen(true)] out uint id)
+        internal bool TryGetId(Aliases alias, [NotNullWhen(true)] out uint id)
         {
             var kvp = this.FirstOrDefault(x => x.Value.Address.Alias == alias);
             id = kvp.Key;

@@ -98,7 +98,7 @@ namespace GARRIRIA.Models.Factory
                                                 configurationParameters.Add
                                                 (
                                                     configurationBlock.Parameters,
-                                                    channelId: blockTemplate.ChannelId, blockTemplateId: blockTemplate.Id, blockAlias: blockTemplate.Alias
+                                                    device: null, channelId: blockTemplate.ChannelId, functionBlockId: blockTemplate.Id, functionBlockAlias: blockTemplate.Alias
                                                 );
 
                                                 // --- Parse the configuration module from ZIP and apply to the parameters

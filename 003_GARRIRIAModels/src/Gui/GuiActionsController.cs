@@ -37,9 +37,9 @@ namespace GARRIRIA.Models.Gui
 			{
 				switch (action.Function)
 				{
-					// Edition, Visibility and Ghosting get a callback that rewrites IsVisible or
+					// Enabling, Visibility and Ghosting get a callback that rewrites IsVisible or
 					// IsGhosting from the combined logic result.
-					case ActionFunctions.Edition:
+					case ActionFunctions.Enabling:
 					case ActionFunctions.Visibility:
 					case ActionFunctions.Ghosting:
 						action.Controller = this;

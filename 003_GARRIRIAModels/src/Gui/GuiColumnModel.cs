@@ -6,7 +6,7 @@ namespace GARRIRIA.Models.Gui
 	/// <summary>
 	/// Vertical layout container; Spacing is the gap between Children.
 	/// </summary>
-	public class GuiColumnModel : GuiModelBase, IGuiContainer
+	public class GuiColumnModel : GuiModelBase, IGuiContainer, IGuiDimensions
 	{
 		#region IGuisDimensions
 		public double Width { get; set; }

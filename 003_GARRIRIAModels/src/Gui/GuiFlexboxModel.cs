@@ -6,7 +6,7 @@ namespace GARRIRIA.Models.Gui
 	/// <summary>
 	/// Flexbox layout container; Spacing is the gap between Children.
 	/// </summary>
-	public class GuiFlexboxModel : GuiModelBase, IGuiContainer
+	public class GuiFlexboxModel : GuiModelBase, IGuiContainer, IGuiDimensions
 	{
 		#region IGuisDimensions
 		public double Width { get; set; }

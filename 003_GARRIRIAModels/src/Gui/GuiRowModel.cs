@@ -6,7 +6,7 @@ namespace GARRIRIA.Models.Gui
 	/// <summary>
 	/// Horizontal layout container; Spacing is the gap between Children.
 	/// </summary>
-	public class GuiRowModel : GuiModelBase, IGuiContainer
+	public class GuiRowModel : GuiModelBase, IGuiContainer, IGuiDimensions
 	{
 		#region IGuisDimensions
 		public double Width { get; set; }

@@ -2,8 +2,6 @@ using System;
 using GARRIRIA.Models.Factory.Base;
 using GARRIRIA.Models.Json.Base;
 using GARRIRIA.Models.Json.Simplyfied;
-using Services;
-using Services.Communication.Base;
 
 namespace GARRIRIA.Models.Factory.Base;
 
