@@ -1,7 +1,7 @@
 using System.Globalization;
 using System.Reflection;
 using CommunityToolkit.Mvvm.Messaging;
-using LANTAREL.Controls.NavigationControl;
+using static LANTAREL.Controls.NavigationControl;
 using LANTAREL.Extensions;
 using LANTAREL.Models.Messages;
 using LANTAREL.Pages;
@@ -10,7 +10,6 @@ using GARRIRIA.Models.Factory;
 using GARRIRIA.Services.Factory;
 using GARRIRIA.Services.Initialization;
 using GARRIRIA.Services.Settings;
-using ServiceProvider = LANTAREL.Extensions.ServiceProvider;
 
 namespace LANTAREL;
 

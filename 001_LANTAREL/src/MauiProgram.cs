@@ -13,6 +13,7 @@ using LANTAREL.Extensions;
 using LANTAREL.Pages;
 using LANTAREL.PageModels;
 using LANTAREL.Services.Factory;
+using LANTAREL.Services.Initialization;
 using LANTAREL.Services.Settings;
 using LANTAREL.Views;
 using GARRIRIA.Models.Factory;

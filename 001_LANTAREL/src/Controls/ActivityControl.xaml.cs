@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using CommunityToolkit.Maui.Markup;
 using CommunityToolkit.Mvvm.Messaging;
 using GARRIRIA.Models.Factory;
-using GARRIRIA.Models.Logic;
 using GARRIRIA.Models.Messages;
 
 namespace LANTAREL.Controls;

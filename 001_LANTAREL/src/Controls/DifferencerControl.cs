@@ -4,8 +4,6 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Layouts;
 using LANTAREL.Controls.Gui.Base;
 using LANTAREL.Views;
-using GARRIRIA.Controllers;
-using GARRIRIA.Models.FileGroup;
 using GARRIRIA.Models.Gui;
 using GARRIRIA.Models.Gui.Base;
 using Grid = Microsoft.Maui.Controls.Grid;

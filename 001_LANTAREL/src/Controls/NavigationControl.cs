@@ -1,15 +1,13 @@
-using CommunityToolkit.Maui.Converters;
 using CommunityToolkit.Maui.Markup;
 using CommunityToolkit.Mvvm.Messaging;
 using LANTAREL.Extensions;
 using LANTAREL.Models.Messages;
 using LANTAREL.Resources.Styles;
-using LANTAREL.Services.Translation;
 using GARRIRIA.Models.Messages;
 using System.Collections.ObjectModel;
 using static LANTAREL.Extensions.Extensions;
 using static LANTAREL.Resources.Styles.AppStyles;
-using static GARRIRIA.Extensions.CoreExtensions;
+using static GARRIRIA.Extensions.Extensions;
 
 #nullable disable
 namespace LANTAREL.Controls;

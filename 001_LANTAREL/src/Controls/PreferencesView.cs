@@ -1,6 +1,4 @@
 using System.CodeDom.Compiler;
-using CommunityToolkit.Maui.Alerts;
-using CommunityToolkit.Maui.Core;
 using CommunityToolkit.Maui.Markup;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
@@ -10,9 +8,8 @@ using LANTAREL.Controls;
 using LANTAREL.Controls.Gui;
 using LANTAREL.Resources.Styles;
 using LANTAREL.Views.Base;
-using static LANTAREL.NavigationControl;
+using static LANTAREL.Controls.NavigationControl;
 using Colors = Microsoft.Maui.Graphics.Colors;
-using StaticResourceExtension = LANTAREL.Markup.StaticResourceExtension;
 
 namespace LANTAREL.Controls;
 

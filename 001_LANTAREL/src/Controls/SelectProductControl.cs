@@ -6,19 +6,14 @@ using CommunityToolkit.Mvvm.Messaging.Messages;
 using Microsoft.Maui.Controls.Shapes;
 using Microsoft.Maui.Dispatching;
 using Microsoft.Maui.Layouts;
-using LANTAREL.Attributes;
 using LANTAREL.Controls.Gui;
-using LANTAREL.Converter.ValueConverter;
 using LANTAREL.Extensions;
-using LANTAREL.Helper.Validation;
 using LANTAREL.Models.Messages;
-using LANTAREL.Models.Setting;
 using LANTAREL.Resources.Styles;
 using GARRIRIA.Models.Factory;
 using GARRIRIA.Models.Gui.Base;
-using static LANTAREL.NavigationControl;
+using static LANTAREL.Controls.NavigationControl;
 using Colors = Microsoft.Maui.Graphics.Colors;
-using StaticResourceExtension = LANTAREL.Markup.StaticResourceExtension;
 
 namespace LANTAREL.Controls;
 

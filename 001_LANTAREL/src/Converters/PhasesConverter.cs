@@ -1,5 +1,5 @@
 using System.Globalization;
-using GARRIRIA.Models.Factory.FirmwareUpdateProcess;
+using static GARRIRIA.Models.Factory.FirmwareUpdateProcess;
 
 namespace LANTAREL.Converters;
 

@@ -1,6 +1,6 @@
 using System.Globalization;
 using GARRIRIA.Models.Factory;
-using GARRIRIA.Models.Factory.InterfaceModel;
+using static GARRIRIA.Models.Factory.InterfaceModel;
 using GARRIRIA.Models.Gui;
 
 namespace LANTAREL.Converters;

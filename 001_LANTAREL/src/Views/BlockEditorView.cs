@@ -2,15 +2,11 @@
 using CommunityToolkit.Maui.Markup;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
-using LANTAREL.Base.Services;
 using LANTAREL.Controls;
-using LANTAREL.Resources.Localization;
 using LANTAREL.Resources.Styles;
 using LANTAREL.Views.Base;
-using GARRIRIA.Enumerations.Device;
 using GARRIRIA.Models.Factory;
 using GARRIRIA.Models.Factory.Base;
-using GARRIRIA.Resources.Localization;
 
 namespace LANTAREL.Views
 {

@@ -6,8 +6,7 @@ namespace LANTAREL.Controls.Gui
 	using LANTAREL.Resources.Styles;
 	using GARRIRIA.Extensions;
 	using CommunityToolkit.Mvvm.ComponentModel;
-	using Markup;
-	using Microsoft.Maui.Controls;
+		using Microsoft.Maui.Controls;
 	using GARRIRIA.Models.Factory;
 	using GARRIRIA.Models.Gui;
 	using System;

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 
-using CommunityToolkit.Maui.Core.Extensions;
 
 using LANTAREL.Controls.Gui.Base;
 using LANTAREL.Extensions;
@@ -9,7 +8,7 @@ using LANTAREL.Resources.Styles;
 using GARRIRIA.Models.Broker;
 using GARRIRIA.Models.Factory;
 using GARRIRIA.Models.Factory.Base;
-using GARRIRIA.Models.Factory.InterfaceModel;
+using static GARRIRIA.Models.Factory.InterfaceModel;
 using GARRIRIA.Models.Gui;
 using GARRIRIA.Models.Gui.Base;
 

@@ -13,7 +13,6 @@ using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Devices;
 using Microsoft.Win32;
 using LANTAREL.Extensions;
-using LANTAREL.WinUI;
 using GARRIRIA.Extensions;
 using GARRIRIA.Models.Factory;
 using GARRIRIA.Models.Json;

@@ -1,0 +1,11 @@
+global using System.ComponentModel;
+global using System.Windows.Input;
+global using CommunityToolkit.Maui.Markup;
+global using CommunityToolkit.Mvvm.Messaging;
+global using GARRIRIA.Models.Factory;
+global using GARRIRIA.Models.Factory.Base;
+global using GARRIRIA.Models.Gui;
+global using GARRIRIA.Models.Gui.Base;
+global using LANTAREL.Models.Messages;
+global using Microsoft.Maui.Layouts;
+global using ServiceProvider = LANTAREL.Extensions.ServiceProvider;

@@ -1,0 +1,10 @@
+using LANTAREL.Views.Base;
+
+namespace LANTAREL.Views;
+
+/// <summary>
+/// BlankView - an empty content area.
+/// </summary>
+internal class BlankView : AreaViewBase
+{
+}
