@@ -3,6 +3,7 @@ using BRIVEVIK_Protobuf;
 using Google.Protobuf;
 using GARRIRIA.Models.Broker;
 using GARRIRIA.Models.Smp;
+using Frame = GARRIRIA.Models.Smp.Frame;
 
 namespace BRIVEVIK.Tests.Models;
 

@@ -67,7 +67,7 @@ internal class ActivityControl : BorderControl, IDisposable {
     private void DeviceMessageHandler(object recipient, DeviceMessage message) {
         // Label changes must run on the UI thread, so the update is marshalled there.
         MainThread.BeginInvokeOnMainThread(() => {
-            if (message.Value == DeviceMessage.Types.Status && message.Payload is DeviceModel device) {
+            if (message.Value is DeviceMessage.Types.Connected or DeviceMessage.Types.Disconnected && message.Payload is DeviceModel device) {
                 _statusLabel.Text = device.IsConnected ? AppResources.connected:AppResources.disconnected;
                 _statusLabel.Opacity = device.IsConnected ? 1 : _opacity;
             } else { 
@@ -83,7 +83,7 @@ internal class ActivityControl : BorderControl, IDisposable {
            // Each message stops the running pulse first. A zero rate or another message type
            // therefore leaves the glyph still.
            _activityLabel.AbortAnimation("Activity");
-            if (message.Value == BrokerMessage.Types.Orders && message.Payload is uint opsEachSecond) {
+            if (message.Value == BrokerMessage.Types.StatisticUpdate && message.Payload is uint opsEachSecond) {
                 if (opsEachSecond > 0) {
                     // The Animation object is reused across commits, so its single fade child is
                     // added only once. Adding it again would stack duplicate children.

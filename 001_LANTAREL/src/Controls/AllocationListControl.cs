@@ -256,7 +256,7 @@ namespace LANTAREL.Controls
                 {
                     if (allocatedInterface.Device is DeviceModel device)
                     {
-                        if (device.Context is ProjectModel context)
+                        if (device.Context is DeviceContextModel context)
                         {
                             if (context.Interfaces.TryGet(allocatedInterface.InterfaceId, out var interfaceBlock))
                             {
@@ -271,7 +271,7 @@ namespace LANTAREL.Controls
                                             _functionBlockNameConverter.Convert(functionBlock, typeof(string), null, CultureInfo.CurrentUICulture)
                                             );
 
-                                    if (channel.Parameters.TryGet(GARRIRIA.Models.Factory.Aliases.ChannelName, out var parameter))
+                                    if (channel.Parameters.TryGet(GARRIRIA.Models.Factory.Aliases.Name, out var parameter))
                                     {
                                         // A binding rather than a one-time copy, so renaming the
                                         // channel updates the button. The converter also receives

@@ -133,7 +133,7 @@ namespace LANTAREL.Controls
             {
                 if (newValue is DeviceModel device)
                 {
-                    if (device.Context is ProjectModel context)
+                    if (device.Context is DeviceContextModel context)
                     {
                         // The channel is taken from SelectedChannelId at the moment the device is
                         // set.
@@ -160,7 +160,7 @@ namespace LANTAREL.Controls
 
         private void OnApplicationChanged(ChannelModel channel)
         {
-            if (channel.Parameters.TryGet(GARRIRIA.Models.Factory.Aliases.ChannelCurrentApplication, out var parameter))
+            if (channel.Parameters.TryGet(GARRIRIA.Models.Factory.Aliases.AppType, out var parameter))
             {
                 // Rebuilds only when the id differs from the one shown, so a repeated change event
                 // does not duplicate controls.
@@ -191,7 +191,7 @@ namespace LANTAREL.Controls
             if ((Channel is not null) && 
                 (Channel.Device is not null) && 
                 (Channel.Device.Context is not null) &&
-                Channel.Parameters.TryGet(GARRIRIA.Models.Factory.Aliases.ChannelCurrentApplication, out var parameter))
+                Channel.Parameters.TryGet(GARRIRIA.Models.Factory.Aliases.AppType, out var parameter))
             {
                 // 0 means the channel has no application, so the notice is shown.
                 if (parameter.Value.ToUint() > 0)

@@ -36,8 +36,8 @@ internal class ChannelControl : ContentView, IDisposable
             WithBackground = false,
             IsVisible = false,
             ToolTip = AppResources.functionblock_channel,
-            Style = Resources.Styles.AppStyles.ChannelControlButtonStyle,
-            PointerOverStyle = Resources.Styles.AppStyles.ChannelControlButtonPointerOverStyle
+            Style = LANTAREL.Resources.Styles.AppStyles.ChannelControlButtonStyle,
+            PointerOverStyle = LANTAREL.Resources.Styles.AppStyles.ChannelControlButtonPointerOverStyle
         };
 
         _channelEnableButton = new ButtonControl {
@@ -46,8 +46,8 @@ internal class ChannelControl : ContentView, IDisposable
             WithBackground = false,
             IsVisible = false,
             ToolTip = AppResources.functionblock_channel_enable,
-            Style = Resources.Styles.AppStyles.ChannelControlButtonStyle,
-            PointerOverStyle = Resources.Styles.AppStyles.ChannelControlButtonPointerOverStyle
+            Style = LANTAREL.Resources.Styles.AppStyles.ChannelControlButtonStyle,
+            PointerOverStyle = LANTAREL.Resources.Styles.AppStyles.ChannelControlButtonPointerOverStyle
         }.Bind(ButtonControl.TextProperty, (ChannelControl cc) => cc.ChannelEnable, converter: new Converters.ChannelEnableConverter(), source: this, fallbackValue: "\uE8FD");
 
         _channelAlertButton = new ButtonControl {
@@ -56,9 +56,9 @@ internal class ChannelControl : ContentView, IDisposable
             WithBackground = false,
             IsVisible = false,
             ToolTip = AppResources.functionblock_channel_alert,
-            Style = Resources.Styles.AppStyles.ChannelControlButtonStyle,
-            PointerOverStyle = Resources.Styles.AppStyles.ChannelControlButtonPointerOverStyle,
-            FlashingStyle = Resources.Styles.AppStyles.ChannelControlButtonFlashingStyle
+            Style = LANTAREL.Resources.Styles.AppStyles.ChannelControlButtonStyle,
+            PointerOverStyle = LANTAREL.Resources.Styles.AppStyles.ChannelControlButtonPointerOverStyle,
+            FlashingStyle = LANTAREL.Resources.Styles.AppStyles.ChannelControlButtonFlashingStyle
         }.Bind(ButtonControl.TextProperty, (ChannelControl cc) => cc.ChannelAlerts, converter: new Converters.ChannelAlertsConverter(), source: this, fallbackValue: string.Empty);
 
 
@@ -92,7 +92,7 @@ internal class ChannelControl : ContentView, IDisposable
         // The BackgroundColor declared below hides the inherited one, so the base property must be
         // named explicitly to make the control itself transparent.
         base.BackgroundColor = Microsoft.Maui.Graphics.Colors.Transparent;
-        Style = Resources.Styles.AppStyles.ChannelControlStyle;
+        Style = LANTAREL.Resources.Styles.AppStyles.ChannelControlStyle;
         Margin = new Thickness(0, 0, 10, 0);
 
         Content = _content;
@@ -255,16 +255,16 @@ internal class ChannelControl : ContentView, IDisposable
             {
                 if (device.Context.Channels.TryGetValue(device.Context.SelectedChannelId, out var channel) == true)
                 {
-                    if (channel.Parameters.TryGet(Aliases.ChannelAppType, out var param) == true)
+                    if (channel.Parameters.TryGet(Aliases.AppType, out var param) == true)
                     {
                         if (param.Value.ToUint() > 0)
                         {
-                            if (channel.LiveValues.TryGet(Aliases.LVChannelAlert, out var alerts))
+                            if (channel.LiveValues.TryGet(Aliases.Alerts, out var alerts))
                             {
                                 // The block is written through ref into the field that the OneTime
                                 // CommandParameter binding below reads. The lookup must therefore
                                 // come first.
-                                if (channel.FunctionBlocks.TryGet<FunctionBlockAliases,FunctionBlockModel>( FunctionBlockAliases.ChannelAlerts, ref _channelAlertBlock) == true)
+                                if (channel.FunctionBlocks.TryGet<FunctionBlockAliases,FunctionBlockModel>( FunctionBlockAliases.ChannelAlert, ref _channelAlertBlock) == true)
                                 {
                                     _channelAlertButton.Bind(ButtonControl.CommandProperty, (ChannelControl cc) => DoOpenBlockEditorCommand, mode: BindingMode.OneTime, source: this);
                                     _channelAlertButton.Bind(ButtonControl.CommandParameterProperty, (ChannelControl cc) => cc._channelAlertBlock, mode: BindingMode.OneTime, source: this);
@@ -277,7 +277,7 @@ internal class ChannelControl : ContentView, IDisposable
                                 }
                             }
 
-                            if (channel.LiveValues.TryGet(Aliases.LVChannelEnable, out var enable))
+                            if (channel.LiveValues.TryGet(Aliases.Enable, out var enable))
                             {
                                 if (channel.FunctionBlocks.TryGet<FunctionBlockAliases, FunctionBlockModel>( FunctionBlockAliases.ChannelEnable, ref _channelEnableBlock) == true)
                                 {
@@ -314,7 +314,7 @@ internal class ChannelControl : ContentView, IDisposable
             {
                 if (device.Context.Channels.TryGetValue(device.Context.SelectedChannelId, out var channel) == true)
                 {
-                    if (channel.LiveValues.TryGet(Aliases.LVChannelAlert, out var connected) == true)
+                    if (channel.LiveValues.TryGet(Aliases.Alerts, out var connected) == true)
                     {
                         connected.PropertyChanged -= OnAlertsChanged;
 
@@ -324,7 +324,7 @@ internal class ChannelControl : ContentView, IDisposable
                         _channelAlertButton.ClearValue(ButtonControl.CommandParameterProperty);
                     }
 
-                    if (channel.LiveValues.TryGet(Aliases.LVChannelEnable, out var active) == true)
+                    if (channel.LiveValues.TryGet(Aliases.Enable, out var active) == true)
                     {
                         active.PropertyChanged -= OnEnableChanged;
 

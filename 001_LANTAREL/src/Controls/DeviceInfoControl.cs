@@ -170,12 +170,12 @@ internal partial class DeviceInfoControl : ContentView, IDisposable
         {
             if (message.Payload is DeviceModel)
             {
-                if (message.Value == DeviceMessage.Types.StartDeviceConnect)
+                if (message.Value == DeviceMessage.Types.ContextChanging)
                 {
                     ConnectButton?.DoStartSpinner();
                     if (ConnectButton != null) ConnectButton.IsEnabled = false;
                 }
-                if (message.Value == DeviceMessage.Types.StopDeviceConnect)
+                if (message.Value == DeviceMessage.Types.Connected)
                 {
                     ConnectButton?.DoStopSpinner();
                     if (ConnectButton != null) ConnectButton.IsEnabled = true;
@@ -197,7 +197,7 @@ internal partial class DeviceInfoControl : ContentView, IDisposable
     [RelayCommand]
     private static void DoGetJalnenexUpdate()
     {
-        WeakReferenceMessenger.Default.Send(new GenericMessage(GenericMessage.Types.GoToJalnenexUpdatePage, null));
+        WeakReferenceMessenger.Default.Send(new GenericMessage(GenericMessage.Types.OpenUpdateWebsite, null));
     }
 
     [RelayCommand]
@@ -236,12 +236,12 @@ internal partial class DeviceInfoControl : ContentView, IDisposable
             return;
         }
 
-        // In Normal mode, an unknown device type or an unsupported device shows the update prompt.
+        // In Normal mode, an unsupported device shows the update prompt.
         // In Reduced mode, the connection state chooses the layout. Any other enum value leaves
         // the content null.
         Content = Type switch
         {
-            Types.Normal => Device.BelrofenSessionState == SessionState.UnknownDeviceType || !Device.IsSupported ? CreateUnsupportedDeviceTopics() : CreateSupportedDeviceTopics(),
+            Types.Normal => !Device.IsSupported ? CreateUnsupportedDeviceTopics() : CreateSupportedDeviceTopics(),
             Types.Reduced => Device.IsConnected ? CreateOpenedDeviceTopics() : CreateOfflineDeviceTopics(),
             _ => null
         };
@@ -281,7 +281,7 @@ internal partial class DeviceInfoControl : ContentView, IDisposable
                             Style = AppStyles.ButtonPrimaryStyle,
                             PointerOverStyle = AppStyles.ButtonPrimaryPointerOverStyle,
                             PressedStyle = AppStyles.ButtonPrimaryPressedStyle,
-                            IsVisible = Device.Mode == DeviceModel.Modes.Unknown
+                            IsVisible = Device.Mode == DeviceModel.Modes.Belrofen
                         }
                                   .Bind(ButtonControl.CommandProperty, getter: dic => dic.DoConnectCommand, mode: BindingMode.OneTime, source: this);
 
@@ -294,7 +294,7 @@ internal partial class DeviceInfoControl : ContentView, IDisposable
                          Style = AppStyles.ButtonSecondaryStyle,
                          PointerOverStyle = AppStyles.ButtonSecondaryPointerOverStyle,
                          PressedStyle = AppStyles.ButtonPrimaryPressedStyle,
-                         IsVisible = Device.Mode == DeviceModel.Modes.Unknown
+                         IsVisible = Device.Mode == DeviceModel.Modes.Belrofen
                      }
                      .Bind(ButtonControl.CommandProperty, getter: dic => dic.DoImportParametersCommand, mode: BindingMode.OneTime, source: this);
 

@@ -421,7 +421,7 @@ class FirmwareUpdateControl : ContentView, IDisposable
                     fallbackValue: string.Empty
                 );
                 _targetVersion.Bind<
-                    Label, GARRIRIA.Models.Factory.FirmwareUpdateProcess, GARRIRIA.Models.Factory.BelrofenVersion>(
+                    Label, GARRIRIA.Models.Factory.FirmwareUpdateProcess, GARRIRIA.Models.Factory.BelrofenVersion?>(
                     Label.TextProperty,
                     fup => fup.TargetVersion,
                     mode: BindingMode.OneWay);
@@ -434,9 +434,9 @@ class FirmwareUpdateControl : ContentView, IDisposable
                     mode: BindingMode.OneWay,
                     converter: new LANTAREL.Converters.PhasesConverter(
                     [
-                        GARRIRIA.Models.Factory.FirmwareUpdateProcess.Phases.Start,
-                        GARRIRIA.Models.Factory.FirmwareUpdateProcess.Phases.Reboot,
-                        GARRIRIA.Models.Factory.FirmwareUpdateProcess.Phases.Post
+                        GARRIRIA.Models.Factory.FirmwareUpdateProcess.Phases.FirmwareUpload,
+                        GARRIRIA.Models.Factory.FirmwareUpdateProcess.Phases.StartIntoBootloaderMode,
+                        GARRIRIA.Models.Factory.FirmwareUpdateProcess.Phases.RestoreInfoBackup
                     ], [])
                 );
                 // Package selection is offered only while the process is in the Create phase.
@@ -447,7 +447,7 @@ class FirmwareUpdateControl : ContentView, IDisposable
                     mode: BindingMode.OneWay,
                     converter: new LANTAREL.Converters.PhasesConverter(
                     [
-                        GARRIRIA.Models.Factory.FirmwareUpdateProcess.Phases.Create
+                        GARRIRIA.Models.Factory.FirmwareUpdateProcess.Phases.Init
                     ], [])
                 );
                 _firmwareFileSelect.Bind<
@@ -473,7 +473,7 @@ class FirmwareUpdateControl : ContentView, IDisposable
                     mode: BindingMode.OneWay,
                     converter: new LANTAREL.Converters.PhasesConverter(
                     [
-                        GARRIRIA.Models.Factory.FirmwareUpdateProcess.Phases.Start
+                        GARRIRIA.Models.Factory.FirmwareUpdateProcess.Phases.FirmwareUpload
                     ], [])
                 );
                 // The process's float Percent drives the bar fill directly, with no conversion.
@@ -492,7 +492,7 @@ class FirmwareUpdateControl : ContentView, IDisposable
                     mode: BindingMode.OneWay,
                     converter: new LANTAREL.Converters.PhasesConverter(
                     [
-                        GARRIRIA.Models.Factory.FirmwareUpdateProcess.Phases.Create
+                        GARRIRIA.Models.Factory.FirmwareUpdateProcess.Phases.Init
                     ], [])
                 );
                 _backupFileSelect.Bind<
@@ -519,7 +519,7 @@ class FirmwareUpdateControl : ContentView, IDisposable
                     mode: BindingMode.OneWay,
                     converter: new LANTAREL.Converters.PhasesConverter(
                     [
-                        GARRIRIA.Models.Factory.FirmwareUpdateProcess.Phases.Create
+                        GARRIRIA.Models.Factory.FirmwareUpdateProcess.Phases.Init
                     ], null)
                 );
                 // The close button uses the same phase rule as start and is visible only in
@@ -531,7 +531,7 @@ class FirmwareUpdateControl : ContentView, IDisposable
                     mode: BindingMode.OneWay,
                     converter: new LANTAREL.Converters.PhasesConverter(
                     [
-                        GARRIRIA.Models.Factory.FirmwareUpdateProcess.Phases.Create
+                        GARRIRIA.Models.Factory.FirmwareUpdateProcess.Phases.Init
                     ], null)
                 );
             }

@@ -7,6 +7,7 @@ using LANTAREL.Controls.Gui.Base;
 using LANTAREL.Converters;
 using LANTAREL.Extensions;
 using LANTAREL.Models.Messages;
+using LANTAREL.Resources.Fonts;
 using LANTAREL.Resources.Styles;
 using GARRIRIA.Models.Factory;
 using GARRIRIA.Models.Factory.Base;
@@ -195,7 +196,7 @@ internal class FunctionBlockControl
     if (disposing)
     {
       // The live value's event holds a reference to this control until the handler is removed.
-      if (FunctionBlock != null && FunctionBlock.LiveValues.TryGet(ValueModelBase.Types.OccupationDetection, out LiveValueModel? liveValue))
+      if (FunctionBlock != null && FunctionBlock.LiveValues.TryGet(ValueModelBase.Types.IoState, out LiveValueModel? liveValue))
       {
         liveValue.PropertyChanged -= OnLiveValueAlertChanged;
       }
@@ -276,7 +277,7 @@ internal class FunctionBlockControl
     // Detaches from the previous block's occupancy value first, so the tile only reacts to the
     // block it shows.
     if (bindable is FunctionBlockControl oldFbc && oldValue is FunctionBlockModel oldFb
-      && oldFb.LiveValues.TryGet(ValueModelBase.Types.OccupationDetection, out LiveValueModel? oldLiveValue))
+      && oldFb.LiveValues.TryGet(ValueModelBase.Types.IoState, out LiveValueModel? oldLiveValue))
     {
       oldLiveValue.PropertyChanged -= oldFbc.OnLiveValueAlertChanged;
     }
@@ -288,7 +289,7 @@ internal class FunctionBlockControl
       fbc._label.Text = fbc._functionBlockNameConverter.Convert(fb, typeof(string), null, CultureInfo.CurrentUICulture) as string;
       // A block without an occupation detection value gets no handler, and the icon keeps its
       // current opacity.
-      if (fb.LiveValues.TryGet(ValueModelBase.Types.OccupationDetection, out LiveValueModel? liveValue))
+      if (fb.LiveValues.TryGet(ValueModelBase.Types.IoState, out LiveValueModel? liveValue))
       {
         // Sets the icon state right away, because PropertyChanged only reports later changes.
         fbc.UpdateAlertLabel(liveValue);

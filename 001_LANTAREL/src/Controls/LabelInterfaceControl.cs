@@ -65,7 +65,7 @@ internal class LabelInterfaceControl : Gui.Base.GuiControlBase
                 static (LabelInterfaceControl lic) => lic.TextColor)
             .CenterVertical();
 
-        Style = Resources.Styles.AppStyles.LabelInterfaceStyle;
+        Style = LANTAREL.Resources.Styles.AppStyles.LabelInterfaceStyle;
 
         Content = (View)new BorderControl
             {

@@ -73,7 +73,7 @@ internal class LabelLiveValueControl : Gui.Base.GuiControlBase
                 mode: BindingMode.OneWay,
                 source: this);
 
-        Style = Resources.Styles.AppStyles.LabelLiveValueStyle;
+        Style = LANTAREL.Resources.Styles.AppStyles.LabelLiveValueStyle;
 
         Content = _content;
 
@@ -149,17 +149,17 @@ internal class LabelLiveValueControl : Gui.Base.GuiControlBase
             control._liveValueConverter
                 .Bind(LiveValueConverter.TypeProperty,
                     static (LiveValueModel model) => model.Type,
-                    BindingMode.Default,
+                    mode: BindingMode.Default,
                     source: model);
 
             control._liveValueConverter
                 .Bind(LiveValueConverter.FactorProperty,
                     static (LiveValueModel model) => model.Factor,
-                    BindingMode.Default,
+                    mode: BindingMode.Default,
                     source: model);
 
             // Passed as converter parameter; it decides whether the unit is appended.
-            var showUnit = control._guiLiveValue.Options.HasFlag(Gui.Base.GuiModelBase.ControlOptions.ShowUnit);
+            var showUnit = control._guiLiveValue.Options.HasFlag(GARRIRIA.Models.Gui.Base.GuiModelBase.ControlOptions.ShowUnit);
 
             // Shows "-" when the value cannot be resolved from the model.
             control._label.Bind(Label.TextProperty,

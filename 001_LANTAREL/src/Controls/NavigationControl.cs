@@ -325,7 +325,7 @@ internal class NavigationControl : ContentView, IDisposable
     /// </summary>
     private void GenericMessageHandler(object recipient, GenericMessage message)
     {
-        if (message.Value == GenericMessage.Types.NavigationControlToggle)
+        if (message.Value == GenericMessage.Types.ToggleNavigationItem)
         {
             MainThread.BeginInvokeOnMainThread(() =>
             {

@@ -50,7 +50,7 @@ internal class NumericInputControl : Gui.Base.GuiControlBase
         // The borders pass through the converter so they are compared in the same units as the
         // typed text. The IsValid binding only carries the behavior's result back into this
         // control.
-        this._numericValidation = new()
+        this._numericValidation = new NumericValidationBehavior()
         {
             Flags = ValidationFlags.ValidateOnAttaching,
             MaximumDecimalPlaces = 3
@@ -261,7 +261,7 @@ internal class NumericInputControl : Gui.Base.GuiControlBase
                 {
                     // The stored value changes only after a successful transmit. On failure the
                     // formatting below writes the unchanged value back into the entry.
-                    if (await parameter.Transmit(value: new(newValue)))
+                    if (await parameter.Transmit(overrideValue: new(newValue)))
                     {
                         parameter.Value = new(newValue);
                     }
@@ -348,11 +348,11 @@ internal class NumericInputControl : Gui.Base.GuiControlBase
                 this.MinimalValueBorder = Parameter!.MinimalValue;
                 // Controls linked through actions are told that this limit moved, so they can
                 // adjust their own borders.
-                this.Actions?.InvokeCallbacks(ActionFunctions.AdjustOnAddressChangeMinimalValueBoundary);
+                this.Actions?.InvokeCallbacks(ActionFunctions.AdjustMinimalValueBoundaryOnAddressChange);
                 break;
             case nameof(ParameterModel.MaximalValue):
                 this.MaximalValueBorder = Parameter!.MaximalValue;
-                this.Actions?.InvokeCallbacks(ActionFunctions.AdjustOnAddressChangeMaximalValueBoundary);
+                this.Actions?.InvokeCallbacks(ActionFunctions.AdjustMaximalValueBoundaryOnAddressChange);
                 break;
             case nameof(ParameterModel.Factor):
                 // A changed factor alters the converted borders and the displayed text, so the
@@ -386,8 +386,8 @@ internal class NumericInputControl : Gui.Base.GuiControlBase
 
     protected override void PrepareActions()
     {
-        this.Actions?.PrepareCallbacks(ActionFunctions.AdjustOnAddressChangeMinimalValueBoundary, AdjustMinimalValueBoundaryOnAddressChangeCallback);
-        this.Actions?.PrepareCallbacks(ActionFunctions.AdjustOnAddressChangeMaximalValueBoundary, AdjustMaximalValueBoundaryOnAddressChangeCallback);
+        this.Actions?.PrepareCallbacks(ActionFunctions.AdjustMinimalValueBoundaryOnAddressChange, AdjustMinimalValueBoundaryOnAddressChangeCallback);
+        this.Actions?.PrepareCallbacks(ActionFunctions.AdjustMaximalValueBoundaryOnAddressChange, AdjustMaximalValueBoundaryOnAddressChangeCallback);
 
         base.PrepareActions();
     }
@@ -399,7 +399,7 @@ internal class NumericInputControl : Gui.Base.GuiControlBase
             return;
         }
 
-        if (action.Logics.TryGet(LogicTags.ParameterTarget, out ParameterModel? parameter))
+        if (action.Logics.TryGet(LogicTags.Target, out ParameterModel? parameter))
         {
             if (double.TryParse(parameter!.Value, out double value))
             {
@@ -418,7 +418,7 @@ internal class NumericInputControl : Gui.Base.GuiControlBase
             return;
         }
 
-        if (action.Logics.TryGet(LogicTags.ParameterTarget, out ParameterModel? parameter))
+        if (action.Logics.TryGet(LogicTags.Target, out ParameterModel? parameter))
         {
             if (double.TryParse(parameter!.Value, out double value))
             {

@@ -352,7 +352,7 @@ namespace LANTAREL.Controls
                     // The name label is bound only when the channel has a channelName parameter.
                     // The converter receives the ChannelId, and AppResources.undefined is shown if
                     // the binding cannot resolve.
-                    if (channel.Parameters.TryGet(Aliases.channelName, out ParameterModel? name))
+                    if (channel.Parameters.TryGet(Aliases.Name, out ParameterModel? name))
                     {
                         _nameLabel
                             .Bind(Label.TextProperty, (ParameterModel pm) => pm.Value, mode: BindingMode.OneWay, converter: _channelNameConverter, converterParameter: channel.ChannelId, source: name, fallbackValue: AppResources.undefined);
@@ -395,6 +395,21 @@ namespace LANTAREL.Controls
                             _enableLabel.IsVisible = true;
                         }
                     }
+                }
+            }
+
+            /// <summary>
+            /// The enable and alert labels follow the channel's live values, as ChannelControl
+            /// shows them.
+            /// </summary>
+            private void AddDependencies()
+            {
+                if (BindingContext is ChannelModel channel)
+                {
+                    if (channel.LiveValues.TryGet(Aliases.Enable, out var enable))
+                        _enableLabel.Bind(Label.TextProperty, static (LiveValueModel lv) => lv.Value, mode: BindingMode.OneWay, converter: new ChannelEnableConverter(), source: enable);
+                    if (channel.LiveValues.TryGet(Aliases.Alerts, out var alerts))
+                        _alertsLabel.Bind(Label.TextProperty, static (LiveValueModel lv) => lv.Value, mode: BindingMode.OneWay, converter: new ChannelAlertsConverter(), source: alerts);
                 }
             }
 

@@ -198,8 +198,8 @@ namespace LANTAREL.Controls {
 
         protected override void PrepareActions() {
 
-            Actions?.PrepareCallbacks(ActionFunctions.App | ActionFunctions.SetOutput, FilterBySignalTypeOnAddressChangeCallback);
-            Actions?.PrepareCallbacks(ActionFunctions.App | ActionFunctions.Reset, ResetOnAddressChangeCallback);
+            Actions?.PrepareCallbacks(ActionFunctions.FilterBySignalTypeOnAddressChange, FilterBySignalTypeOnAddressChangeCallback);
+            Actions?.PrepareCallbacks(ActionFunctions.ResetOnAddressChange, ResetOnAddressChangeCallback);
 
             base.PrepareActions();
         }

@@ -132,8 +132,8 @@ internal class TextInputControl : Gui.Base.GuiControlBase
             .Bind
             (
                 ButtonControl.CommandParameterProperty,
-                gui,
-                gnum => gnum.HelpContextId,
+                source: gui,
+                getter: gnum => gnum.HelpContextId,
                 mode: BindingMode.OneTime
             );
 

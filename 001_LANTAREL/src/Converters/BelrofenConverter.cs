@@ -27,8 +27,8 @@ internal class BelrofenConverter : BindableObject, IValueConverter {
     }
 
     public object? ConvertBack(object? value, Type targetType, object? parameter, CultureInfo culture) {
-        return double.TryParse(value?.ToString(), NumberStyles.Float, culture, out var shown)
-            ? Math.Round(shown * Divisor).ToString(CultureInfo.InvariantCulture)
+        return decimal.TryParse(value?.ToString(), NumberStyles.Float, culture, out var shown)
+            ? Math.Round(shown * Divisor, MidpointRounding.AwayFromZero).ToString(CultureInfo.InvariantCulture)
             : null;
     }
 }

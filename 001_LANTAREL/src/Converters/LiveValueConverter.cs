@@ -7,7 +7,7 @@ namespace LANTAREL.Converters;
 /// divided by Factor.
 /// </summary>
 internal class LiveValueConverter : BindableObject, IValueConverter {
-    public static readonly BindableProperty TypeProperty = BindableProperty.Create(nameof(Type), typeof(ValueModelBase.Types), typeof(LiveValueConverter), ValueModelBase.Types.NONE, BindingMode.OneWay, null, null, null, null, null);
+    public static readonly BindableProperty TypeProperty = BindableProperty.Create(nameof(Type), typeof(ValueModelBase.Types), typeof(LiveValueConverter), ValueModelBase.Types.Undefined, BindingMode.OneWay, null, null, null, null, null);
     public ValueModelBase.Types Type { get => (ValueModelBase.Types)GetValue(TypeProperty); set => SetValue(TypeProperty, value); }
     public static readonly BindableProperty FactorProperty = BindableProperty.Create(nameof(Factor), typeof(int), typeof(LiveValueConverter), 1, BindingMode.OneWay, null, null, null, null, null);
     public int Factor { get => (int)GetValue(FactorProperty); set => SetValue(FactorProperty, value); }
@@ -23,21 +23,21 @@ internal class LiveValueConverter : BindableObject, IValueConverter {
             // An unlisted Type leaves the value at 0 with no unit, so the result is "0.00 " or "0
             // ".
             switch(Type) {
-                case ValueModelBase.Types.VDC1:
+                case ValueModelBase.Types.Voltage:
                     // For example, raw "1234" with Factor 100 gives 12.34, shown as "12.34 V" or
                     // "12 V".
                     numericValue =System.Convert.ToDouble((string)signalValue)/Factor;
                     signalUnit = AppResources.voltage_short;
                     break;
-                case ValueModelBase.Types.IBAT:
+                case ValueModelBase.Types.Current:
                     numericValue = System.Convert.ToDouble((string)signalValue) / Factor;
                     signalUnit = AppResources.current_short;
                     break;
-                case ValueModelBase.Types.SOC:
+                case ValueModelBase.Types.Percent:
                     numericValue = System.Convert.ToDouble((string)signalValue) / Factor;
                     signalUnit = AppResources.percent_short;
                     break;
-                case ValueModelBase.Types.TMP1:
+                case ValueModelBase.Types.Temperature:
                     // The value is rounded to one decimal before formatting, so 235/10 gives
                     // "23.50" and not a finer value.
                     numericValue =Math.Round( System.Convert.ToDouble((string)signalValue) / Factor, 1);

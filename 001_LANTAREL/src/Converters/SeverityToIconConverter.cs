@@ -11,8 +11,8 @@ internal class SeverityToIconConverter : IValueConverter {
     public object Convert(object value, Type targetType, object parameter, CultureInfo culture) {
         if(value is AlertsCollection.Severities alert)
             return alert switch {
-                AlertsCollection.Severities.NotAcceptable => "\uF083",
-                AlertsCollection.Severities.Acceptable => "\uF8B6",
+                AlertsCollection.Severities.Error => "\uF083",
+                AlertsCollection.Severities.Warning => "\uF8B6",
                 _ => "\uE5CA",
             };
         else

@@ -15,13 +15,11 @@ internal class SignalTypeConverter : IValueConverter {
 
             if (targetType == typeof(string)) {
                 switch (type) {
-                    case SignalTypes.VDC1:
+                    case SignalTypes.Voltage:
                         return version == GuiLabelSignalTypeModel.Versions.Long ? AppResources.voltage_long : AppResources.voltage_short;
-                    case SignalTypes.IBAT:
+                    case SignalTypes.Current:
                         return version == GuiLabelSignalTypeModel.Versions.Long ? AppResources.current_long : AppResources.current_short;
-                    // SOC deliberately shows no label text. Unlisted types show "-".
-                    case SignalTypes.SOC:
-                        return string.Empty;
+                    // Unlisted types show "-".
                     default:
                         return "-";
                 }

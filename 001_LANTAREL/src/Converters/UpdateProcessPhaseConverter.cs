@@ -19,15 +19,17 @@ internal class UpdateProcessPhaseConverter : IValueConverter {
             // An enum member not listed here shows the WaitingConnection glyph until it gets its
             // own entry.
             return phase switch {
-                Phases.WaitingConnection => "\uF785",// (U+F785)
-                Phases.Initializing => "\uF784",// (U+F784)
-                Phases.BootHashCheck => "\uF783",// (U+F783)
-                Phases.Prepare => "\uF782",// (U+F782)
-                Phases.Erasing => "\uF781",// (U+F781)
-                Phases.Writing => "\uF780",// (U+F780)
-                Phases.WritingChecking => "\uF77F",// (U+F77F)
-                Phases.ReadyToReset => "\uF77E",// (U+F77E)
-                Phases.Cancelling => "\uF77D",// (U+F77D)
+                Phases.Init => "\uF785",// (U+F785)
+                Phases.BackupDevice => "\uF784",// (U+F784)
+                Phases.StartIntoBootloaderMode => "\uF783",// (U+F783)
+                Phases.RecoverDeliveryCondition => "\uF782",// (U+F782)
+                Phases.RestoreSerialAndHardwareRevision => "\uF781",// (U+F781)
+                Phases.FirmwareUpload => "\uF780",// (U+F780)
+                Phases.RestoreInfoBackup => "\uF77F",// (U+F77F)
+                Phases.RestoreParameters => "\uF77E",// (U+F77E)
+                Phases.SaveInfo => "\uF77D",// (U+F77D)
+                Phases.VerifyDeviceInfo => "\uF77C",// (U+F77C)
+                Phases.Cleanup => "\uE5CA",// (U+E5CA)
                 _ => "\uF785"// (U+F785)
             };
         }

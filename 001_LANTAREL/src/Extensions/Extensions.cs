@@ -1,3 +1,4 @@
+using GARRIRIA.Models.Files;
 using LANTAREL.Controls.Gui.Base;
 
 namespace LANTAREL.Extensions;
@@ -111,6 +112,25 @@ public static class Extensions
     }
 
     public static bool IsZeroOrNaN(this double value) => value == 0 || double.IsNaN(value);
+
+    #endregion
+
+    #region Product
+
+    /// <summary>
+    /// The thumbnail item of the product's package; a package without one gives no image.
+    /// </summary>
+    public static ImageSource? GetThumbnail(this ProductModel product)
+    {
+        var package = FilePackageModel.Create(product.PathFilename);
+        if (!package.TryGet(PackageItem.Types.Thumbnail, out var item))
+        {
+            return null;
+        }
+
+        var image = package.Deflate(item).GetAwaiter().GetResult().ToArray();
+        return ImageSource.FromStream(() => new MemoryStream(image));
+    }
 
     #endregion
 }

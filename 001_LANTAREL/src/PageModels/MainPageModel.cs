@@ -88,7 +88,7 @@ namespace LANTAREL.PageModels
             // and then the alert shows no message text.
             switch (message.Value)
             {
-                case States.UpdateError:
+                case States.UpdateProcessError:
                     MainThread.InvokeOnMainThreadAsync(async () =>
                     {
                         // root page exists no matter of an active modal page
@@ -228,7 +228,7 @@ namespace LANTAREL.PageModels
             {
                 switch (message.Value)
                 {
-                    case GenericMessage.Types.GoSoftwareUpdateUrl:
+                    case GenericMessage.Types.OpenUpdateWebsite:
                         try
                         {
                             await Browser.Default.OpenAsync(SoftwareUpdateUrl, BrowserLaunchMode.SystemPreferred);
@@ -239,7 +239,7 @@ namespace LANTAREL.PageModels
                                 AppResources.dlg_error, ex.Message, AppResources.cancel);
                         }
                         break;
-                    case GenericMessage.Types.NewSoftwareVersionAvailable:
+                    case GenericMessage.Types.UpdateAvailable:
                         if (message.Payload is JsonJalnenexUpdateInformation updateInformation)
                         {
                             if (await Microsoft.Maui.Controls.Application.Current.Windows[0].Page.DisplayAlert(AppResources.dlg_update_available,
@@ -264,7 +264,7 @@ namespace LANTAREL.PageModels
                             }
                         }
                         break;
-                    case GenericMessage.Types.ShowErrorMessage:
+                    case GenericMessage.Types.ShowErrorDialog:
                         if (message.Payload is string messageString)
                         {
                             // The open device is closed before the error is shown. A connected
@@ -437,7 +437,7 @@ namespace LANTAREL.PageModels
                     // Any Write message with a DeviceModel payload tears down the open device. The
                     // header goes first, then the views; the context is closed before the
                     // reference is dropped and memory is collected.
-                    case DeviceMessage.Types.Write:
+                    case DeviceMessage.Types.Disconnected:
                         if (message.Payload is DeviceModel device2 && this.Device != null)
                         {
                             this.HeaderArea.Device = null;
@@ -528,7 +528,7 @@ namespace LANTAREL.PageModels
             {
                 try
                 {
-                    WeakReferenceMessenger.Default.Send(new DeviceMessage(DeviceMessage.Types.Connect, this.Device));
+                    WeakReferenceMessenger.Default.Send(new DeviceMessage(DeviceMessage.Types.ContextChanging, this.Device));
                     this.Device.CreateContext();
                     this.Device.CreateSession();
                     await this.Device.Connect(true);
@@ -578,13 +578,13 @@ namespace LANTAREL.PageModels
                                 AppResources.dlg_write_protection_description, AppResources.confirm, AppResources.cancel))
                         {
                             this.Device.Context.IsEditable = true;
-                            WeakReferenceMessenger.Default.Send(new GenericMessage(GenericMessage.Types.Navigation, new NavigationControl.ToggleRecipient() { Command = NavigationControl.Commands.ToggleWriteProtection, State = true }));
+                            WeakReferenceMessenger.Default.Send(new GenericMessage(GenericMessage.Types.ToggleNavigationItem, new NavigationControl.ToggleRecipient() { Command = NavigationControl.Commands.ToggleWriteProtection, State = true }));
                         }
                     }
                     else
                     {
                         this.Device.Context.IsEditable = false;
-                        WeakReferenceMessenger.Default.Send(new GenericMessage(GenericMessage.Types.Navigation, new NavigationControl.ToggleRecipient() { Command = NavigationControl.Commands.ToggleWriteProtection, State = false }));
+                        WeakReferenceMessenger.Default.Send(new GenericMessage(GenericMessage.Types.ToggleNavigationItem, new NavigationControl.ToggleRecipient() { Command = NavigationControl.Commands.ToggleWriteProtection, State = false }));
                     }
                 }
             }
@@ -624,7 +624,7 @@ namespace LANTAREL.PageModels
                                 // The package is written to the live device only after the
                                 // connection is up.
                                 await Device.FromFilePackage(filePackage);
-                                await Device.CompleteTransmit(DeviceModel.TransmitPresets.Foreground);
+                                await Device.CompleteTransmit(DeviceModel.TransmitPresets.Standard);
                                 await Device.Disconnect();
                                 await Microsoft.Maui.Controls.Application.Current.Windows[0].Page.DisplayAlert(AppResources.dlg_import_parameters, AppResources.dlg_import_parameters_successful, AppResources._continue);
                             }
@@ -652,7 +652,7 @@ namespace LANTAREL.PageModels
             {
                 // Only the save itself is inside the try. Building the package and its stream
                 // happens before it.
-                FilePackageModel filePackage = await Device.ToFilePackage(FilePackageModel.Types.ParameterRecord);
+                FilePackageModel filePackage = await Device.ToFilePackage(FilePackageModel.Types.Parameter);
                 using MemoryStream stream = await filePackage.ToMemoryStream();
                 try
                 {
@@ -682,7 +682,7 @@ namespace LANTAREL.PageModels
                 // failure this.Device still refers to the new model, and only its context is
                 // closed.
                 this.Device = ServiceProvider.GetService<DeviceModel>();
-                WeakReferenceMessenger.Default.Send(new DeviceMessage(DeviceMessage.Types.Connect, this.Device));
+                WeakReferenceMessenger.Default.Send(new DeviceMessage(DeviceMessage.Types.ContextChanging, this.Device));
                 await this.Device.FromFilePackage(filePackage);
                 // This is set after FromFilePackage, so the empty name is what remains after
                 // loading.
@@ -735,7 +735,7 @@ namespace LANTAREL.PageModels
                     // The rules here are the same as in DoCreateFromProduct. On failure
                     // this.Device keeps the new model with its context closed.
                     this.Device = ServiceProvider.GetService<DeviceModel>();
-                    WeakReferenceMessenger.Default.Send(new DeviceMessage(DeviceMessage.Types.Connect, this.Device));
+                    WeakReferenceMessenger.Default.Send(new DeviceMessage(DeviceMessage.Types.ContextChanging, this.Device));
                     await this.Device.FromFilePackage(filePackage);
                     NavigationArea.Level = NavigationControl.Levels.OfflineDeviceOpened;
                     this.ContentArea.Content.DisposeChildViews();
@@ -766,7 +766,7 @@ namespace LANTAREL.PageModels
         }
         private void DoShowDeviceAlert()
         {
-            if (this.Device != null && this.Device.Context != null && this.Device.Context.Blocks.TryGet<DeviceAlertBlockModel>(FunctionBlockAliases.DeviceWarningsErrors, out DeviceAlertBlockModel? model))
+            if (this.Device != null && this.Device.Context != null && this.Device.Context.Blocks.TryGet<DeviceAlertBlockModel>(FunctionBlockAliases.DeviceAlert, out DeviceAlertBlockModel? model))
             {
                 // Reopening the block already shown leaves the content untouched.
                 if (this.Block != model)
@@ -781,7 +781,7 @@ namespace LANTAREL.PageModels
         }
         private void DoShowDevice()
         {
-            if (this.Device != null && this.Device.Context != null && this.Device.Context.Blocks.TryGet<DeviceBlockModel>(FunctionBlockAliases.DeviceInformation, out DeviceBlockModel? model))
+            if (this.Device != null && this.Device.Context != null && this.Device.Context.Blocks.TryGet<DeviceBlockModel>(FunctionBlockAliases.Device, out DeviceBlockModel? model))
             {
                 if (this.Block != model)
                 {
@@ -799,7 +799,7 @@ namespace LANTAREL.PageModels
             {
                 if (this.Device.Context != null)
                 {
-                    if (this.Device.Context.Blocks.TryGet<StatisticsBlockModel>(FunctionBlockAliases.StatisticCounter, out StatisticsBlockModel? model))
+                    if (this.Device.Context.Blocks.TryGet<StatisticsBlockModel>(FunctionBlockAliases.Statistics, out StatisticsBlockModel? model))
                     {
                         // Reopening the statistics block already shown leaves the content
                         // untouched.

@@ -44,13 +44,13 @@ class MainPage : PageBase
 			Children =
 			{
 				pageModel.NavigationArea
-					.Margin(10, 10, 0, 10)
+					.Margins(10, 10, 0, 10)
 					.Column(0)
 					.Row(0)
 					.RowSpan(3),
 
 				pageModel.HeaderArea
-					.Margin(0, 10, 10, 0)
+					.Margins(0, 10, 10, 0)
 					.Column(1)
 					.Row(0)
 					.ColumnSpan(3),
@@ -63,17 +63,17 @@ class MainPage : PageBase
 
 				new ContentView()
 					.Bind(ContentView.ContentProperty, static (MainPageModel vm) => vm.ContentArea)
-					.Margin(0, 0, 0, 10)
+					.Margins(0, 0, 0, 10)
 					.Column(1)
 					.Row(2),
 
 				pageModel.WidgetsArea
-					.Margin(0, 0, 0, 10)
+					.Margins(0, 0, 0, 10)
 					.Column(2)
 					.Row(2),
 
 				pageModel.HelpArea
-					.Margin(0, 0, 10, 10)
+					.Margins(0, 0, 10, 10)
 					.Column(3)
 					.RowSpan(2)
 					.Row(1)

@@ -30,7 +30,7 @@ namespace LANTAREL.Views
             // spans 2 to 38.
             canvas.DrawEllipse(2, 2, dirtyRect.Width - 4, dirtyRect.Height - 4);
 
-            canvas.Font = new Font("RobotoRegular");
+            canvas.Font = new Microsoft.Maui.Graphics.Font("RobotoRegular");
             canvas.FontColor = Colors.White;
             canvas.FontSize = 18;
             canvas.DrawString("+", dirtyRect, HorizontalAlignment.Center, VerticalAlignment.Top);

@@ -50,7 +50,7 @@ internal class HelpView : AreaViewBase
         _closeButton = new()
         {
             Text = "\uE5CD",
-            FontFamily = nameof(Styles.MaterialSymbols),
+            FontFamily = nameof(LANTAREL.Resources.Fonts.MaterialSymbols),
             ToolTip = AppResources.close,
             FontSize = 24,
             WithBackground = false,
@@ -157,6 +157,7 @@ internal class HelpView : AreaViewBase
 
     private void WebViewHandler_Changed(object? sender, EventArgs e)
     {
+#if WINDOWS
         var winUiView = this._webView?.Handler?.PlatformView;
         if (winUiView is Microsoft.UI.Xaml.Controls.WebView2 winuiWebView)
         {
@@ -164,21 +165,21 @@ internal class HelpView : AreaViewBase
             // before content is drawn.
             winuiWebView.DefaultBackgroundColor =
                 Application.Current?.RequestedTheme == AppTheme.Dark
-                ? Styles.Bririfen.DarkAnthrazit.ToWindowsColor()
-                : Styles.Bririfen.DarkGrey.ToWindowsColor();
+                ? LANTAREL.Resources.Styles.Bririfen.DarkAnthrazit.ToWindowsColor()
+                : LANTAREL.Resources.Styles.Bririfen.DarkGrey.ToWindowsColor();
             // CoreWebView2 is null until this event fires, so its handlers can only be attached
             // here.
             winuiWebView.CoreWebView2Initialized += (_, _) =>
             {
                 // disable the "browser menu"
-                winuiWebView.CoreWebView2.ContextMenuRequested += (object? sender, Microsoft.Web.WebView2.Core.CoreWebView2ContextMenuRequestedEventArgs e) =>
+                winuiWebView.CoreWebView2.ContextMenuRequested += (s, e) =>
                 {
                     // don't show anything from the MS browser menu
                     e.Handled = true;
                 };
                 // The theme is read again on every load, so each navigation gets the current app
                 // theme through the pages' "slate" or "default" color scheme attribute.
-                winuiWebView.CoreWebView2.DOMContentLoaded += async (object? sender, Microsoft.Web.WebView2.Core.CoreWebView2DOMContentLoadedEventArgs e) =>
+                winuiWebView.CoreWebView2.DOMContentLoaded += async (s, e) =>
                 {
                     if (Application.Current?.RequestedTheme == AppTheme.Dark)
                     {
@@ -191,5 +192,6 @@ internal class HelpView : AreaViewBase
                 };
             };
         }
+#endif
     }
 }

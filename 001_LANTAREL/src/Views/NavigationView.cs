@@ -257,7 +257,7 @@ internal class NavigationView : AreaViewBase
 
             // Update activity states.
 
-            if (message.Value == DeviceMessage.Types.Connect)
+            if (message.Value == DeviceMessage.Types.ContextChanging)
             {
                 // A device without a FileName is an online connection, and one with a FileName
                 // comes from a backup file. The matching button shows the busy state.
@@ -271,7 +271,7 @@ internal class NavigationView : AreaViewBase
                 }
             }
 
-            if (message.Value == DeviceMessage.Types.Connect)
+            if (message.Value == DeviceMessage.Types.Connected)
             {
                 if (string.IsNullOrEmpty(device.FileName))
                 {
@@ -297,12 +297,12 @@ internal class NavigationView : AreaViewBase
 
             // Busy state of the refresh button follows the start and complete messages of a device
             // list refresh.
-            if (message.Value == DeviceMessage.Types.RefreshDeviceListStart)
+            if (message.Value == DeviceMessage.Types.Identifying)
             {
                 _navigationControl.SetAsyncRunning(NavigationControl.Commands.RefreshDevices, true);
             }
 
-            if (message.Value == DeviceMessage.Types.RefreshDeviceListComplete)
+            if (message.Value == DeviceMessage.Types.Identified)
             {
                 _navigationControl.SetAsyncRunning(NavigationControl.Commands.RefreshDevices, false);
             }

@@ -32,6 +32,8 @@ public class Value : List<string>
 
     public static implicit operator string(Value value) => value.ToString();
 
+    public static explicit operator Value(bool value) => new(value ? 1 : 0);
+
     #endregion
 
     public string this[uint index]
@@ -89,6 +91,11 @@ public class Value : List<string>
     /// The text as an unsigned number; text that is no such number gives 0.
     /// </summary>
     public uint ToUint() => uint.TryParse(ToString(), out var number) ? number : 0;
+
+    /// <summary>
+    /// A switch's value: any number but 0 is on.
+    /// </summary>
+    public bool ToBool() => ToUint() != 0;
 
     /// <summary>
     /// The scalar text; the elements of a collection are joined by commas.

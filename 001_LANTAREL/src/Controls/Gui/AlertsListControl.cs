@@ -73,7 +73,7 @@ namespace LANTAREL.Controls.Gui
 				],
 				RowSpacing = 20
 			};
-			_ = _content.Children.Add(_scrollView);
+			_content.Children.Add(_scrollView);
 
 			Content = _content;
 			SetDimensions(gui);
@@ -210,7 +210,7 @@ namespace LANTAREL.Controls.Gui
 					ColumnSpacing = 10
 				};
 
-				_ = _grid.Children.Add(
+				_grid.Children.Add(
 					new Label
 					{
 						FontFamily = "MaterialSymbols",
@@ -224,7 +224,7 @@ namespace LANTAREL.Controls.Gui
 					.CenterVertical()
 				);
 
-				_ = _grid.Children.Add(
+				_grid.Children.Add(
 					new Label
 					{
 						BackgroundColor = Colors.Transparent,

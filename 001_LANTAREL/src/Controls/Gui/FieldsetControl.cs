@@ -100,39 +100,7 @@ internal class FieldsetControl : Base.GuiControlBase
 			// Stil mit Rahmen und Header
 			Style = AppStyles.FieldsetStyle;
 
-			// Border and title share one grid cell. The border is pushed down 7 so the title
-			// overlaps its top stroke, and the title background follows the control background to
-			// hide the stroke behind the text.
-			_content = new Grid()
-			{
-				Children =
-				{
-					new Border
-					{
-						// The children margin above also uses 7 when a title exists, matching this
-						// border offset.
-						Padding = CreateRasterThickness(gui.Paddings),
-						StrokeShape = new Rectangle(),
-						Margin = new Thickness(0, 7, 0, 0),
-						Content = _children
-					}
-					.Bind(Border.StrokeThicknessProperty, getter: (FieldsetControl fc) => fc.StrokeThickness, mode: BindingMode.OneWay, source: this)
-					.Bind(Border.StrokeProperty, getter: (FieldsetControl fc) => fc.Stroke, mode: BindingMode.OneWay, source: this),
-
-					new Label
-					{
-						FontFamily = "RobotoBold",
-						FontSize = FONT_SIZE,
-						Text = GetLabelFromRessource(gui.NameResourceId),
-						Margin = new Thickness(14, 0, 0, 0),
-						Padding = new Thickness(7, 0, 7, 0),
-						HorizontalOptions = LayoutOptions.Start,
-						VerticalOptions = LayoutOptions.Start
-					}
-					.Bind(Label.BackgroundColorProperty, getter: (FieldsetControl fc) => fc.BackgroundColor, mode: BindingMode.OneWay, source: this)
-					.Bind(Label.TextColorProperty, getter: (FieldsetControl fc) => fc.TextColor, mode: BindingMode.OneWay, source: this)
-				}
-			};
+			_content = CreateFramedContent(GetLabelFromRessource(gui.NameResourceId), CreateRasterThickness(gui.Paddings), _children);
 		}
 
 		// Without margins the grid keeps its default margin.
@@ -155,8 +123,62 @@ internal class FieldsetControl : Base.GuiControlBase
 		}
 	}
 
+	/// <summary>
+	/// A titled frame around the given content.
+	/// </summary>
+	public FieldsetControl(string title, View content)
+		: base(new GuiFieldsetModel())
+	{
+		_children = new StackLayout
+		{
+			Margin = new Thickness(0, 7, 0, 0),
+			Padding = new Thickness(10, 0, 10, 0),
+			Children = { content }
+		};
+		Style = AppStyles.FieldsetStyle;
+		_content = CreateFramedContent(title, new Thickness(0), _children);
+		Content = _content;
+	}
+
 	#endregion
 	#region Methoden
+
+	private Grid CreateFramedContent(string title, Thickness padding, View children)
+	{
+		// Border and title share one grid cell. The border is pushed down 7 so the title
+		// overlaps its top stroke, and the title background follows the control background to
+		// hide the stroke behind the text.
+		return new Grid()
+		{
+			Children =
+			{
+				new Border
+				{
+					// The children margin above also uses 7 when a title exists, matching this
+					// border offset.
+					Padding = padding,
+					StrokeShape = new Rectangle(),
+					Margin = new Thickness(0, 7, 0, 0),
+					Content = children
+				}
+				.Bind(Border.StrokeThicknessProperty, getter: (FieldsetControl fc) => fc.StrokeThickness, mode: BindingMode.OneWay, source: this)
+				.Bind(Border.StrokeProperty, getter: (FieldsetControl fc) => fc.Stroke, mode: BindingMode.OneWay, source: this),
+
+				new Label
+				{
+					FontFamily = "RobotoBold",
+					FontSize = FONT_SIZE,
+					Text = title,
+					Margin = new Thickness(14, 0, 0, 0),
+					Padding = new Thickness(7, 0, 7, 0),
+					HorizontalOptions = LayoutOptions.Start,
+					VerticalOptions = LayoutOptions.Start
+				}
+				.Bind(Label.BackgroundColorProperty, getter: (FieldsetControl fc) => fc.BackgroundColor, mode: BindingMode.OneWay, source: this)
+				.Bind(Label.TextColorProperty, getter: (FieldsetControl fc) => fc.TextColor, mode: BindingMode.OneWay, source: this)
+			}
+		};
+	}
 
 	/// <summary>
 	/// Events are prepared on the children container, which is the same in both layouts.

@@ -287,8 +287,8 @@ internal class MeasurePointsControl : Base.GuiControlBase
 
                 case InterfaceModel.SignalFlowDirections.Output:
 
-                    if (CalibrationBlock.Parameters.TryGet(Aliases.MinimalOutA, out ParameterModel? minimumOutAParameter)
-                        && CalibrationBlock.Parameters.TryGet(Aliases.MaximalOutA, out ParameterModel? maximumOutAParameter))
+                    if (CalibrationBlock.Parameters.TryGet(Aliases.SolIMin, out ParameterModel? minimumOutAParameter)
+                        && CalibrationBlock.Parameters.TryGet(Aliases.SolIMax, out ParameterModel? maximumOutAParameter))
                     {
                         Minimal = Convert.ToDouble((String)minimumOutAParameter.Value);
                         Maximal = Convert.ToDouble((String)maximumOutAParameter.Value);
@@ -386,9 +386,9 @@ internal class MeasurePointsControl : Base.GuiControlBase
                 // Output targets are always typed Int16. Input values take the signal type's value
                 // type, or NotSet when there is no signal type.
                 ValueModelBase.Types type = SelectedInterface.SignalFlow switch {
-                    InterfaceModel.SignalFlowDirections.Input => SelectedSignalType is not null ? SelectedSignalType.ValueType : ValueModelBase.Types.NotSet,
+                    InterfaceModel.SignalFlowDirections.Input => SelectedSignalType is not null ? SelectedSignalType.ValueType : ValueModelBase.Types.Undefined,
                     InterfaceModel.SignalFlowDirections.Output => ValueModelBase.Types.Int16,
-                    _ => ValueModelBase.Types.NotSet
+                    _ => ValueModelBase.Types.Undefined
                 };
 
                 if (parameter is not null)

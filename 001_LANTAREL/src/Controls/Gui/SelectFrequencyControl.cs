@@ -60,9 +60,9 @@ namespace LANTAREL.Controls.Gui
             this.SetDimensions(gui);
 
             if (this._device.Context != null &&
-                this._device.Context.Blocks.TryGet(FunctionBlockAliases.CONFIGURATION_BLK00, out ConfigurationBlockModel? configurationBlock) &&
-                configurationBlock.Parameters.TryGet(Aliases.VAR_PWM_FREQ_CURRENT_VALUE, out ParameterModel? parameter) &&
-                this._device.Context.Factors.TryGetValue(ValueModelBase.Types.FREQUENCY, out int factor))
+                this._device.Context.Blocks.TryGet(FunctionBlockAliases.Configuration, out ConfigurationBlockModel? configurationBlock) &&
+                configurationBlock.Parameters.TryGet(Aliases.SolenoidCurrentRegulatorFrequency, out ParameterModel? parameter) &&
+                this._device.Context.Factors.TryGetValue(ValueModelBase.Types.Frequency, out int factor))
             {
                 _itemsSource.Populate(parameter.Value.ToUint(), factor, 0, 0);
             }
@@ -179,9 +179,9 @@ namespace LANTAREL.Controls.Gui
                     // current items, but the tooltip is still refreshed.
                     if (this._device != null &&
                         this._device.Context != null &&
-                        this._device.Context.Blocks.TryGet(FunctionBlockAliases.CONFIGURATION_BLK00, out ConfigurationBlockModel? configurationBlock) &&
-                        configurationBlock.Parameters.TryGet(Aliases.VAR_PWM_FREQ_CURRENT_VALUE, out ParameterModel? parameter) &&
-                        this._device.Context.Factors.TryGetValue(ValueModelBase.Types.FREQUENCY, out int factor) &&
+                        this._device.Context.Blocks.TryGet(FunctionBlockAliases.Configuration, out ConfigurationBlockModel? configurationBlock) &&
+                        configurationBlock.Parameters.TryGet(Aliases.SolenoidCurrentRegulatorFrequency, out ParameterModel? parameter) &&
+                        this._device.Context.Factors.TryGetValue(ValueModelBase.Types.Frequency, out int factor) &&
                         !this.MinimalValue.IsZeroOrNaN() &&
                         !this.MaximalValue.IsZeroOrNaN())
                     {
@@ -243,7 +243,7 @@ namespace LANTAREL.Controls.Gui
                 // The bounds are set before the selection, so the list is rebuilt for the new
                 // range before the current value is looked up. A bound of zero or NaN keeps the
                 // previous bound.
-                if (newParameter.Defaults.TryGet(DefaultModel.Types.Virtual, out DefaultModel? @default))
+                if (newParameter.Defaults.TryGet(DefaultModel.Types.Primary, out DefaultModel? @default))
                 {
                     if (!@default.Minimal.IsZeroOrNaN())
                     {
@@ -273,7 +273,7 @@ namespace LANTAREL.Controls.Gui
 
         protected override void PrepareActions()
         {
-            this.Actions?.PrepareCallbacks(ActionFunctions.AddressChange, this.ResetOnAddressChangeCallback);
+            this.Actions?.PrepareCallbacks(ActionFunctions.ResetOnAddressChange, this.ResetOnAddressChangeCallback);
             base.PrepareActions();
         }
 

@@ -135,34 +135,34 @@ public class AppStyles : ResourceDictionary
     internal static readonly Style<Microsoft.Maui.Controls.Entry> EntryStyle = new Style<Microsoft.Maui.Controls.Entry>()
         .AddAppThemeBinding(Microsoft.Maui.Controls.VisualElement.BackgroundColorProperty, Bririfen.Grey, Bririfen.Anthrazit)
         .AddAppThemeBinding(Microsoft.Maui.Controls.Entry.TextColorProperty, Bririfen.Black, Bririfen.Grey)
-        .ApplyToDerivedTypes(targetBasedTypesOnly: true);
+        .ApplyToDerivedTypes(true);
     /// <summary>
     /// Half alpha dims the normal text colour. Unlike PickerDisabledStyle, this style has no
     /// background setter.
     /// </summary>
     internal static readonly Style<Microsoft.Maui.Controls.Entry> EntryDisabledStyle = new Style<Microsoft.Maui.Controls.Entry>()
         .AddAppThemeBinding(Microsoft.Maui.Controls.Entry.TextColorProperty, Bririfen.Black.WithAlpha(0.5f), Bririfen.Grey.WithAlpha(0.5f))
-        .ApplyToDerivedTypes(targetBasedTypesOnly: true);
+        .ApplyToDerivedTypes(true);
     /// <summary>
     /// Only the background is set: red in light, dark red in dark.
     /// </summary>
     internal static readonly Style<Microsoft.Maui.Controls.Entry> EntryInvalidStyle = new Style<Microsoft.Maui.Controls.Entry>()
         .AddAppThemeBinding(Microsoft.Maui.Controls.VisualElement.BackgroundColorProperty, Microsoft.Maui.Graphics.Colors.Red , Microsoft.Maui.Graphics.Colors.DarkRed)
-        .ApplyToDerivedTypes(targetBasedTypesOnly: true);
+        .ApplyToDerivedTypes(true);
     #endregion Entry
 
     #region Picker
     internal static readonly Style<Microsoft.Maui.Controls.Picker> PickerStyle = new Style<Microsoft.Maui.Controls.Picker>()
         .AddAppThemeBinding(Microsoft.Maui.Controls.VisualElement.BackgroundColorProperty, Bririfen.Grey, Bririfen.Anthrazit)
         .AddAppThemeBinding(Microsoft.Maui.Controls.Picker.TextColorProperty, Bririfen.Black, Bririfen.Grey)
-        .ApplyToDerivedTypes(targetBasedTypesOnly: true);
+        .ApplyToDerivedTypes(true);
     /// <summary>
     /// This repeats PickerStyle's background so that only the text changes, dimmed to half alpha.
     /// </summary>
     internal static readonly Style<Microsoft.Maui.Controls.Picker> PickerDisabledStyle = new Style<Microsoft.Maui.Controls.Picker>()
         .AddAppThemeBinding(Microsoft.Maui.Controls.VisualElement.BackgroundColorProperty, Bririfen.Grey, Bririfen.Anthrazit)
         .AddAppThemeBinding(Microsoft.Maui.Controls.Picker.TextColorProperty, Bririfen.Black.WithAlpha(0.5f), Bririfen.Grey.WithAlpha(0.5f))
-        .ApplyToDerivedTypes(targetBasedTypesOnly: true);
+        .ApplyToDerivedTypes(true);
     #endregion Picker
 
 
@@ -244,7 +244,7 @@ public class AppStyles : ResourceDictionary
     internal static readonly Style<Controls.ButtonControl> ButtonPrimaryStyle = new Style<Controls.ButtonControl>()
         .AddAppThemeBinding(Controls.ButtonControl.BackgroundColorProperty, Bririfen.OilGas, Bririfen.Blue)
         .AddAppThemeBinding(Controls.ButtonControl.TextColorProperty, Bririfen.Grey, Bririfen.Grey)
-        .ApplyToDerivedTypes(targetBasedTypesOnly: true);
+        .ApplyToDerivedTypes(true);
     /// <summary>
     /// These are the primary colours at half alpha, so a disabled button keeps its primary look but
     /// appears dimmed.
@@ -252,7 +252,7 @@ public class AppStyles : ResourceDictionary
     internal static readonly Style<Controls.ButtonControl> ButtonPrimaryDisabledStyle = new Style<Controls.ButtonControl>()
         .AddAppThemeBinding(Controls.ButtonControl.BackgroundColorProperty, Bririfen.OilGas.WithAlpha(0.5f), Bririfen.Blue.WithAlpha(0.5f))
         .AddAppThemeBinding(Controls.ButtonControl.TextColorProperty, Bririfen.Grey, Bririfen.Grey)
-        .ApplyToDerivedTypes(targetBasedTypesOnly: true);
+        .ApplyToDerivedTypes(true);
 
     /// <summary>
     /// Hover swaps OilGas and Blue relative to ButtonPrimaryStyle.
@@ -260,7 +260,7 @@ public class AppStyles : ResourceDictionary
     internal static readonly Style<Controls.ButtonControl> ButtonPrimaryPointerOverStyle = new Style<Controls.ButtonControl>()
         .AddAppThemeBinding(Controls.ButtonControl.BackgroundColorProperty, Bririfen.Blue, Bririfen.OilGas)
         .AddAppThemeBinding(Controls.ButtonControl.TextColorProperty, Bririfen.Grey, Bririfen.Grey)
-        .ApplyToDerivedTypes(targetBasedTypesOnly: true);
+        .ApplyToDerivedTypes(true);
 
     /// <summary>
     /// Pressed uses Mobile in both themes, which sets it apart from the hover swap.
@@ -268,7 +268,7 @@ public class AppStyles : ResourceDictionary
     internal static readonly Style<Controls.ButtonControl> ButtonPrimaryPressedStyle = new Style<Controls.ButtonControl>()
         .AddAppThemeBinding(Controls.ButtonControl.BackgroundColorProperty, Bririfen.Mobile, Bririfen.Mobile)
         .AddAppThemeBinding(Controls.ButtonControl.TextColorProperty, Bririfen.Grey, Bririfen.Grey)
-        .ApplyToDerivedTypes(targetBasedTypesOnly: true);
+        .ApplyToDerivedTypes(true);
 
     /// <summary>
     /// The secondary styles omit ApplyToDerivedTypes, which every primary style sets.

@@ -76,7 +76,7 @@ namespace LANTAREL.Services.Factory
 
                 // Only a strictly newer remote version is announced. A null result from
                 // deserialization throws here and is logged like any other failure.
-                if (App.GetAppVersion() < jsonJalnenexUpdateInformation!.LatestVersion)
+                if (App.GetAppVersion() < jsonJalnenexUpdateInformation!.Value.LatestVersion)
                 {
                     WeakReferenceMessenger.Default.Send(new GenericMessage(GenericMessage.Types.UpdateAvailable, jsonJalnenexUpdateInformation!));
                 }
@@ -87,13 +87,13 @@ namespace LANTAREL.Services.Factory
             }
         }
         /// <summary>
-        /// Only Belrofen has a supplier; every other type yields null and false.
+        /// Only the serial port has a supplier; every other type yields null and false.
         /// </summary>
         public override bool TryGet(ISupplier.Types type, [NotNullWhen(true)] out SupplierModel? supplier)
         {
             supplier = type switch
             {
-                ISupplier.Types.Belrofen => ServiceProvider.GetService<SerialPortSupplier>(),
+                ISupplier.Types.SerialPort => ServiceProvider.GetService<SerialPortSupplier>(),
                 _ => null,
             };
 
@@ -101,8 +101,8 @@ namespace LANTAREL.Services.Factory
         }
         /// <summary>
         /// Only adds devices whose id is not already listed, so existing entries are left as they
-        /// are. Devices from the first query become three-phase units and those from the second
-        /// become valves.
+        /// are. Devices from the first query run their application and those from the
+        /// second their bootloader.
         /// </summary>
         public override Task RefreshDevices()
         {
@@ -117,8 +117,8 @@ namespace LANTAREL.Services.Factory
                     deviceModel = ServiceProvider.GetService<DeviceModel>();
                     deviceModel.Name = string.Empty;
                     deviceModel.BelrofenGuid = belrofen;
-                    deviceModel.Interface = ISupplier.Types.Belrofen;
-                    deviceModel.Mode = DeviceModel.Modes.ThreePhase;
+                    deviceModel.Interface = ISupplier.Types.SerialPort;
+                    deviceModel.Mode = DeviceModel.Modes.Belrofen;
                     deviceModel.IsAvailable = true;
                     deviceModel.Port = device.Value.GrepComPort();
 
@@ -135,8 +135,8 @@ namespace LANTAREL.Services.Factory
                     deviceModel = ServiceProvider.GetService<DeviceModel>();
                     deviceModel.Name = string.Empty;
                     deviceModel.BelrofenGuid = belrofen;
-                    deviceModel.Interface = ISupplier.Types.Belrofen;
-                    deviceModel.Mode = DeviceModel.Modes.Valve;
+                    deviceModel.Interface = ISupplier.Types.SerialPort;
+                    deviceModel.Mode = DeviceModel.Modes.Bootloader;
                     deviceModel.IsAvailable = true;
                     deviceModel.Port = device.Value.GrepComPort();
 

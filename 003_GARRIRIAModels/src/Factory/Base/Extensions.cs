@@ -35,6 +35,7 @@ public static class Extensions
                 {
                     ValueModelBase.Types.Int32          => $"{parameter.Int32Val}",
                     ValueModelBase.Types.Int8           => $"{parameter.Int8Val}",
+                    ValueModelBase.Types.Int16          => $"{parameter.Int16Val}",
                     ValueModelBase.Types.UInt8          => $"{parameter.Uint8Val}",
                     ValueModelBase.Types.UInt16         => $"{parameter.Uint16Val}",
                     ValueModelBase.Types.UInt32         => $"{parameter.Uint32Val}",
@@ -77,6 +78,7 @@ public static class Extensions
         {
             case ValueModelBase.Types.Int32:            par.Int32Val    = int.Parse(flatValue);     break;
             case ValueModelBase.Types.Int8:             par.Int8Val     = sbyte.Parse(flatValue);   break;
+            case ValueModelBase.Types.Int16:            par.Int16Val    = short.Parse(flatValue);   break;
             case ValueModelBase.Types.UInt8:            par.Uint8Val    = byte.Parse(flatValue);    break;
             case ValueModelBase.Types.UInt16:           par.Uint16Val   = ushort.Parse(flatValue);  break;
             case ValueModelBase.Types.UInt32:           par.Uint32Val   = uint.Parse(flatValue);    break;

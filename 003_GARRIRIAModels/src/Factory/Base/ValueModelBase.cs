@@ -32,6 +32,8 @@ public abstract class ValueModelBase : ObservableObject, IDisposable
         IoState,
 
         Alert,
+
+        Int16,
     }
 
     public enum Sizes
