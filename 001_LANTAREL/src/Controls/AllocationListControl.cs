@@ -161,10 +161,10 @@ namespace LANTAREL.Controls
                 {
                     // Only AllocationList messages with an AllocatedInterfaceModel payload have an
                     // effect. Every other control type or payload is ignored.
-                    case GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.AllocationList:
+                    case GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.SelectInterface:
                         switch (message.Error)
                         {
-                            case GARRIRIA.Models.Gui.Base.GuiModelBase.ControlErrors.NoErrors:
+                            case GARRIRIA.Models.Gui.Base.GuiModelBase.ControlErrors.ValueNotAllowed:
                                 if (message.Payload is AllocatedInterfaceModel allocatedInterface)
                                 {
                                     MarkRejectedInterface(allocatedInterface);

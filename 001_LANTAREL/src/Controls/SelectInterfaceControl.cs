@@ -120,7 +120,7 @@ namespace LANTAREL.Controls {
                     // Reselecting the current value stays silent. The error is raised only for a
                     // different interface that appears in the allocation list.
                     if (item.Id != Parameter.Value.ToUint() && Device.Context.AllocatedInterfaces.TryGet(item.Id, out var allocatedInterface)) {
-                        WeakReferenceMessenger.Default.Send(new GuiControlErrorMessage(GuiModelBase.ControlTypes.SelectInterface, default, allocatedInterface));
+                        WeakReferenceMessenger.Default.Send(new GuiControlErrorMessage(GuiModelBase.ControlTypes.SelectInterface, GuiModelBase.ControlErrors.ValueNotAllowed, allocatedInterface));
                     }
                     _suppressSelectedItemChangedEvent = true;
                     TrySelect(Parameter.Value);

@@ -106,7 +106,7 @@ namespace LANTAREL.PageModels
             {
                 switch (message.Value)
                 {
-                    case GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.Channel:
+                    case GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.SelectChannel:
                         if (message.Payload is uint channelId)
                         {
                             if (this.Device != null && this.Device.Context != null)
@@ -121,7 +121,7 @@ namespace LANTAREL.PageModels
                             }
                         }
                         break;
-                    case GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.Device:
+                    case GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.DeviceSelect:
                         // The previous info widget is removed even when the payload is not a
                         // device, so a null payload clears both the selection and its widget.
                         if (CurrentWidgetId.HasValue)
@@ -139,7 +139,7 @@ namespace LANTAREL.PageModels
                         else
                             this.Device = null;
                         break;
-                    case GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.Product:
+                    case GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.SelectProduct:
                         if (CurrentWidgetId.HasValue)
                             WidgetsArea.Remove(CurrentWidgetId.Value);
                         if (message.Payload is ProductModel product)
@@ -153,6 +153,7 @@ namespace LANTAREL.PageModels
                             this.Product = null;
                         break;
                     case GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.FunctionBlock:
+                    case GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.BlockEditor:
                         // Selecting the block already shown does nothing. A block only opens while
                         // a device is open.
                         if (message.Payload is BlockModelBase blockBase && this.Block != blockBase && this.Device != null)
@@ -178,12 +179,12 @@ namespace LANTAREL.PageModels
                             this.ContentArea.Content = view;
                         }
                         break;
-                    case GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.Alerts:
+                    case GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.ResetAlerts:
                         // Alerts are reset only while a device is open.
                         if (this.Device != null)
                             await this.Device.ResetAlerts();
                         break;
-                    case GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.FactoryReset:
+                    case GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.RestoreFactoryParameters:
                         // Factory reset needs a live connection and a confirmation. Afterwards the
                         // device is disconnected.
                         if (this.Device != null && this.Device.IsConnected)
@@ -204,7 +205,7 @@ namespace LANTAREL.PageModels
             {
                 // Only a rejected interface allocation is handled. The allocation list widget is
                 // created once and reused, and the rejected interface is marked on both paths.
-                if (message.Value == GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.InterfaceAllocation
+                if (message.Value == GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.SelectInterface
                     && message.Error == GARRIRIA.Models.Gui.Base.GuiModelBase.ControlErrors.ValueNotAllowed)
                 {
                     if (message.Payload is AllocatedInterfaceModel allocation)

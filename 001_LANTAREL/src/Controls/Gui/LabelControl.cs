@@ -33,6 +33,7 @@ internal class LabelControl : GuiControlBase
 		{
 			Text = "\uE8FD",
 			ToolTip = AppResources.help,
+			FontFamily = "MaterialSymbols",
 			FontSize = 18,
 			WithBackground = false
 		}
