@@ -271,13 +271,17 @@ namespace CommunityToolkit.Maui.Markup
             return this;
         }
 
+        /// <summary>
+        /// MAUI's theme binding, which follows the app's theme; its type is internal to MAUI.
+        /// </summary>
+        private static readonly Type _appThemeBinding = typeof(BindingBase).Assembly.GetType("Microsoft.Maui.Controls.AppThemeBinding")!;
+
         public Style<T> AddAppThemeBinding(BindableProperty property, object light, object dark)
         {
-            MauiStyle.Setters.Add(new Setter
-            {
-                Property = property,
-                Value = new Microsoft.Maui.Controls.Xaml.AppThemeBindingExtension { Light = light, Dark = dark }.ProvideValue(null!),
-            });
+            var binding = Activator.CreateInstance(_appThemeBinding, nonPublic: true)!;
+            _appThemeBinding.GetProperty("Light")!.SetValue(binding, light);
+            _appThemeBinding.GetProperty("Dark")!.SetValue(binding, dark);
+            MauiStyle.Setters.Add(new Setter { Property = property, Value = binding });
             return this;
         }
 
