@@ -2,6 +2,7 @@ using CommunityToolkit.Mvvm.Messaging;
 using LANTAREL.Controls;
 using LANTAREL.Models.Messages;
 using LANTAREL.PageModels;
+using Stubs.Device;
 using Stubs.Host;
 
 namespace BRIVEVIK.Tests.App;
@@ -51,6 +52,29 @@ public sealed class HostFixture : IAsyncLifetime
     }
 
     public Task<T> OnUiAsync<T>(Func<T> function) => Host.Ui.InvokeAsync(function);
+
+    /// <summary>
+    /// Waits up to ten seconds for the condition, checked on the UI thread.
+    /// </summary>
+    public async Task<bool> EventuallyAsync(Func<bool> condition)
+    {
+        for (var i = 0; i < 100; i++)
+        {
+            if (await OnUiAsync(condition))
+            {
+                return true;
+            }
+            await Task.Delay(100);
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Plugs in a stand-in device with the shipped seed under another serial and version.
+    /// </summary>
+    public StandInDevice PlugIn(string serial, string version = "1.0.0")
+        => StandInDevice.Start(StandInDevice.ReadSeed(Path.Combine(AppContext.BaseDirectory, "device.json")) with { Serial = serial, Version = version },
+            Path.Combine(Folder, "pnp"));
 
     public Task DisposeAsync() => Task.CompletedTask;
 }

@@ -270,7 +270,7 @@ internal partial class DeviceInfoControl : ContentView, IDisposable
         BindableLayout.SetItemTemplate(topics, new DataTemplate(() => new ItemTemplate(ItemTemplate.Types.Table, 12, 12)));
         BindableLayout.SetItemsSource(topics, properties);
 
-        // Connect and import are shown only while the device mode is Unknown. Bindings are OneTime
+        // Connect and import are shown only for a device in application mode. Bindings are OneTime
         // with this control as the source, because the commands never change.
         ConnectButton = new ButtonControl
                         {

@@ -435,11 +435,11 @@ namespace LANTAREL.PageModels
                             this.Device = null;
                         }
                         break;
-                    // Any Write message with a DeviceModel payload tears down the open device. The
-                    // header goes first, then the views; the context is closed before the
-                    // reference is dropped and memory is collected.
+                    // Disconnecting the open device tears it down; other devices disconnect after
+                    // their identification. The header goes first, then the views; the context is
+                    // closed before the reference is dropped and memory is collected.
                     case DeviceMessage.Types.Disconnected:
-                        if (message.Payload is DeviceModel device2 && this.Device != null)
+                        if (message.Payload is DeviceModel device2 && this.Device != null && device2 == this.Device)
                         {
                             this.HeaderArea.Device = null;
                             this.DiagramPresenter.Content.DisposeChildViews();
