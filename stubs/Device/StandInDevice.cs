@@ -188,7 +188,8 @@ public sealed class StandInDevice : IAsyncDisposable
                     Reset();
                     break;
                 case Request.CmdOneofCase.ResetAlerts:
-                    foreach (var (liveValueKey, liveValue) in _liveValues.Where(x => x.Value.Alert).ToList())
+                    // The device's own alerts and those of the channel asked for.
+                    foreach (var (liveValueKey, liveValue) in _liveValues.Where(x => x.Value.Alert && (x.Key.Item1 == 0 || x.Key.Item1 == request.ResetAlerts.Channel)).ToList())
                         _liveValues[liveValueKey] = liveValue with { Value = 0 };
                     break;
                 case Request.CmdOneofCase.StartParameterFileTransfer:

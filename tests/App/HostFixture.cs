@@ -2,6 +2,9 @@ using CommunityToolkit.Mvvm.Messaging;
 using LANTAREL.Controls;
 using LANTAREL.Models.Messages;
 using LANTAREL.PageModels;
+using GARRIRIA.Models.Factory;
+using GARRIRIA.Services.Factory;
+using LANTAREL.Models.Messages;
 using Stubs.Device;
 using Stubs.Host;
 
@@ -19,8 +22,20 @@ public sealed class HostFixture : IAsyncLifetime
 
     internal MainPageModel Model => (MainPageModel)Host.Window.Page!.BindingContext;
 
+    /// <summary>
+    /// The answers the dialogs get, in turn; without one a dialog is answered yes.
+    /// </summary>
+    public Queue<string> Answers { get; } = new();
+
+    public List<string> Questions { get; } = [];
+
     public async Task InitializeAsync()
     {
+        Stubs.HostPrompt.Ask = question =>
+        {
+            Questions.Add(question);
+            return Task.FromResult<string?>(Answers.TryDequeue(out var answer) ? answer : "yes");
+        };
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Folder, "config"));
         Environment.SetEnvironmentVariable("BRIVEVIK_PNP_DIR", Path.Combine(Folder, "pnp"));
         Host = await HostRuntime.StartAsync();
@@ -75,6 +90,28 @@ public sealed class HostFixture : IAsyncLifetime
     public StandInDevice PlugIn(string serial, string version = "1.0.0")
         => StandInDevice.Start(StandInDevice.ReadSeed(Path.Combine(AppContext.BaseDirectory, "device.json")) with { Serial = serial, Version = version },
             Path.Combine(Folder, "pnp"));
+
+    public IFactoryService Factory => (IFactoryService)Host.Services.GetService(typeof(IFactoryService))!;
+
+    /// <summary>
+    /// Plugs in a stand-in device, picks it in the device list and connects it as the card's
+    /// Connect button does.
+    /// </summary>
+    internal async Task<(StandInDevice Device, DeviceModel Model)> ConnectAsync(string serial)
+    {
+        var device = PlugIn(serial);
+        await SendAsync(NavigationControl.Commands.SelectDevice);
+        Assert.True(await EventuallyAsync(() => Factory.Devices.Any(d => d.BelrofenGuid == serial && d.IsSupported)));
+        // The list view and the plug-in event both look for devices; the second look identifies
+        // the device once more, on its own port, before it can be connected.
+        await Task.Delay(1500);
+        var model = await OnUiAsync(() => Factory.Devices.Single(d => d.BelrofenGuid == serial));
+        await OnUiAsync(() => WeakReferenceMessenger.Default.Send(new GuiControlMessage(GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.DeviceSelect, model)));
+        await SendAsync(NavigationControl.Commands.ConnectDevice);
+        Assert.True(await EventuallyAsync(() => model.IsConnected && Model.Device == model && Model.DiagramPresenter.Content is LANTAREL.Views.ApplicationView));
+        await SettleAsync();
+        return (device, model);
+    }
 
     public Task DisposeAsync() => Task.CompletedTask;
 }

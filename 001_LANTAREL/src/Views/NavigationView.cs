@@ -107,6 +107,7 @@ internal class NavigationView : AreaViewBase
                         new NavigationControl.Definition { Command = NavigationControl.Commands.OpenDeviceAlertBlock, Symbol = "\uF083", Label = AppResources.functionblock_device_alert },
                         new NavigationControl.Definition { Command = NavigationControl.Commands.SaveDeviceBackup, Symbol = "\uF17F", Label = AppResources.save_device_backup },
                         new NavigationControl.Definition { Command = NavigationControl.Commands.OpenStatisticBlock, Symbol = "\uEF3E", Label = AppResources.functionblock_statistics },
+                        new NavigationControl.Definition { Command = NavigationControl.Commands.OpenCalibrationBlock, Symbol = "\uF097", Label = AppResources.functionblock_calibration },
                         new NavigationControl.Definition { Command = NavigationControl.Commands.AllocationList, Symbol = "\uF683", Label = AppResources.allocation_list },
                         new NavigationControl.Definition { Command = NavigationControl.Commands.DisconnectDevice, Symbol = "\uE9BA", Label = AppResources.disconnect },
                         new NavigationControl.Definition { Command = NavigationControl.Commands.OpenHelp, CommandParameter = "brivevik.html#online_edit", Symbol = "\uF1C0", Label = AppResources.help }
