@@ -77,6 +77,14 @@ public sealed class HostRuntime : IPlatformApplication
         Window = (Window)Application.CreateWindow(new ActivationState(context));
         Window.Handler = new ElementStandIn(context);
         Window.Page!.Handler = new ViewStandIn(context);
+        // A page the app puts into the window later gets its platform view as well.
+        Window.PropertyChanged += (_, e) =>
+        {
+            if (e.PropertyName == nameof(Window.Page) && Window.Page is { Handler: null } page)
+            {
+                page.Handler = new ViewStandIn(context);
+            }
+        };
 
         Services.GetRequiredService<ILifecycleEventService>()
             .InvokeEvents<WindowsLifecycle.OnWindowCreated>(nameof(WindowsLifecycle.OnWindowCreated), created => created(PlatformWindow));

@@ -30,18 +30,19 @@ public class DeviceListJobsTests(HostFixture fixture)
         Assert.True(await fixture.EventuallyAsync(() => Factory.Devices.Count == 0));
         Assert.Contains(AppResources.no_devices_connected, await fixture.OnUiAsync(() => Find<CollectionView>(view).Single().EmptyView is ContentView empty ? Find<Label>(empty).Select(l => l.Text).ToArray() : []));
 
-        await using var device = fixture.PlugIn("LIST0001");
+        var device = fixture.PlugIn("LIST0001");
         await fixture.SendAsync(NavigationControl.Commands.SelectDevice);
 
         Assert.True(await ListedAsync("LIST0001"));
         var listed = await fixture.OnUiAsync(() => Find<CollectionView>((View)fixture.Model.ContentArea.Content).Single().ItemsSource.Cast<DeviceModel>().Single(d => d.BelrofenGuid == "LIST0001"));
         Assert.Equal(("Pump station", "1.0.0", SessionState.Ok, device.Port), (listed.Name, listed.BelrofenVersion.ToString(), listed.BelrofenSessionState, listed.Port));
+        await fixture.UnplugAsync(device);
     }
 
     [Fact]
     public async Task RefreshDevices_ClearsAndListsAgain()
     {
-        await using var device = fixture.PlugIn("REFR0001");
+        var device = fixture.PlugIn("REFR0001");
         await fixture.SendAsync(NavigationControl.Commands.SelectDevice);
         Assert.True(await ListedAsync("REFR0001"));
         var before = await fixture.OnUiAsync(() => Factory.Devices.Single(d => d.BelrofenGuid == "REFR0001"));
@@ -49,6 +50,7 @@ public class DeviceListJobsTests(HostFixture fixture)
         await fixture.SendAsync(NavigationControl.Commands.RefreshDevices);
 
         Assert.True(await fixture.EventuallyAsync(() => Factory.Devices.Any(d => d.BelrofenGuid == "REFR0001" && d != before && d.IsSupported)));
+        await fixture.UnplugAsync(device);
     }
 
     [Fact]
@@ -59,15 +61,15 @@ public class DeviceListJobsTests(HostFixture fixture)
         var device = fixture.PlugIn("PLUG0001");
         Assert.True(await ListedAsync("PLUG0001"));
 
-        await device.DisposeAsync();
+        await fixture.UnplugAsync(device);
         Assert.True(await fixture.EventuallyAsync(() => Factory.Devices.All(d => d.BelrofenGuid != "PLUG0001")));
     }
 
     [Fact]
     public async Task SelectingADevice_ShowsItsCard_OrTheNoticeForAnUnsupportedVersion()
     {
-        await using var device = fixture.PlugIn("CARD0001");
-        await using var newer = fixture.PlugIn("CARD0002", "2.0.0");
+        var device = fixture.PlugIn("CARD0001");
+        var newer = fixture.PlugIn("CARD0002", "2.0.0");
         await fixture.SendAsync(NavigationControl.Commands.SelectDevice);
         Assert.True(await ListedAsync("CARD0001"));
         Assert.True(await fixture.EventuallyAsync(() => Factory.Devices.Any(d => d.BelrofenGuid == "CARD0002")));
@@ -86,5 +88,7 @@ public class DeviceListJobsTests(HostFixture fixture)
         var card = await CardAsync("CARD0001");
         Assert.Subset(card.ToHashSet(), new[] { "1000-0001", "SIM0001", "1.0.0", "S100A", AppResources.connect, AppResources.import_file }.ToHashSet());
         Assert.Contains(AppResources.device_only_usable_after_jalnenex_update, await CardAsync("CARD0002"));
+        await fixture.UnplugAsync(device);
+        await fixture.UnplugAsync(newer);
     }
 }

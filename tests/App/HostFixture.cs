@@ -38,6 +38,11 @@ public sealed class HostFixture : IAsyncLifetime
         };
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Folder, "config"));
         Environment.SetEnvironmentVariable("BRIVEVIK_PNP_DIR", Path.Combine(Folder, "pnp"));
+        WeakReferenceMessenger.Default.Register<HostFixture, GARRIRIA.Models.Messages.DeviceMessage>(this, static (fixture, message) =>
+        {
+            if (message.Value == GARRIRIA.Models.Messages.DeviceMessage.Types.Identifying) Interlocked.Increment(ref fixture._identifying);
+            if (message.Value == GARRIRIA.Models.Messages.DeviceMessage.Types.Identified) Interlocked.Decrement(ref fixture._identifying);
+        });
         Host = await HostRuntime.StartAsync();
         Host.Ui.OnError = exception => Errors.Add(exception);
         await SettleAsync();
@@ -104,13 +109,33 @@ public sealed class HostFixture : IAsyncLifetime
         Assert.True(await EventuallyAsync(() => Factory.Devices.Any(d => d.BelrofenGuid == serial && d.IsSupported)));
         // The list view and the plug-in event both look for devices; the second look identifies
         // the device once more, on its own port, before it can be connected.
-        await Task.Delay(1500);
+        await IdleAsync();
         var model = await OnUiAsync(() => Factory.Devices.Single(d => d.BelrofenGuid == serial));
         await OnUiAsync(() => WeakReferenceMessenger.Default.Send(new GuiControlMessage(GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.DeviceSelect, model)));
         await SendAsync(NavigationControl.Commands.ConnectDevice);
         Assert.True(await EventuallyAsync(() => model.IsConnected && Model.Device == model && Model.DiagramPresenter.Content is LANTAREL.Views.ApplicationView));
         await SettleAsync();
         return (device, model);
+    }
+
+    private int _identifying;
+
+    /// <summary>
+    /// Waits until no device has been under identification for half a second. Identification has
+    /// no timeout, so a device unplugged in the middle of it would block every later one.
+    /// </summary>
+    public async Task IdleAsync()
+    {
+        for (var quiet = 0; quiet < 5; quiet = Volatile.Read(ref _identifying) == 0 ? quiet + 1 : 0)
+        {
+            await Task.Delay(100);
+        }
+    }
+
+    public async Task UnplugAsync(StandInDevice device)
+    {
+        await IdleAsync();
+        await device.DisposeAsync();
     }
 
     public Task DisposeAsync() => Task.CompletedTask;

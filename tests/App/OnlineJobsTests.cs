@@ -34,7 +34,7 @@ public class OnlineJobsTests(HostFixture fixture)
     private async Task DisconnectAsync(Stubs.Device.StandInDevice device)
     {
         await fixture.SendAsync(NavigationControl.Commands.DisconnectDevice);
-        await device.DisposeAsync();
+        await fixture.UnplugAsync(device);
     }
 
     [Fact]
@@ -62,7 +62,7 @@ public class OnlineJobsTests(HostFixture fixture)
         Assert.True(await fixture.EventuallyAsync(() => !model.IsConnected && fixture.Model.ContentArea.Content is SelectDeviceView));
         Assert.Equal(NavigationControl.Levels.SelectDevice, await fixture.OnUiAsync(() => fixture.Model.NavigationArea.Level));
         Assert.Null(model.Session);
-        await device.DisposeAsync();
+        await fixture.UnplugAsync(device);
     }
 
     [Fact]
@@ -149,6 +149,6 @@ public class OnlineJobsTests(HostFixture fixture)
 
         Assert.True(await fixture.EventuallyAsync(() => !model.IsConnected && fixture.Model.ContentArea.Content is SelectDeviceView));
         Assert.Equal("Pump station", device.Read(0, 2, 1));
-        await device.DisposeAsync();
+        await fixture.UnplugAsync(device);
     }
 }
