@@ -16,9 +16,10 @@ public sealed class StandInDevice : IAsyncDisposable
     public sealed record Seed(string Serial, string Version, List<SeedParameter> Parameters, List<SeedLiveValue> LiveValues);
 
     /// <summary>
-    /// A parameter and its ParValue case: int32, uint32, int8, uint8, int16, uint16 or string.
+    /// A parameter and its ParValue case: int32, uint32, int8, uint8, int16, uint16 or string; a
+    /// number above Maximum is refused.
     /// </summary>
-    public sealed record SeedParameter(uint Channel, uint FunctionBlock, uint Id, uint Index, string Type, string Value);
+    public sealed record SeedParameter(uint Channel, uint FunctionBlock, uint Id, uint Index, string Type, string Value, long? Maximum);
 
     /// <summary>
     /// A live value moves around Value by up to Swing; alert bits are cleared by reset_alerts.
@@ -33,6 +34,7 @@ public sealed class StandInDevice : IAsyncDisposable
 
     private readonly Seed _seed;
     private readonly Dictionary<(uint, uint, uint, uint), ParValue> _store = [];
+    private readonly Dictionary<(uint, uint, uint, uint), long> _maxima = [];
     private readonly Dictionary<(uint, uint, uint), SeedLiveValue> _liveValues = [];
     private readonly HashSet<(uint, uint, uint)> _subscribed = [];
     private readonly Lock _lock = new();
@@ -97,6 +99,10 @@ public sealed class StandInDevice : IAsyncDisposable
             foreach (var parameter in _seed.Parameters)
             {
                 _store[(parameter.Channel, parameter.FunctionBlock, parameter.Id, parameter.Index)] = ParValueOf(parameter.Type, parameter.Value);
+                if (parameter.Maximum is { } maximum)
+                {
+                    _maxima[(parameter.Channel, parameter.FunctionBlock, parameter.Id, parameter.Index)] = maximum;
+                }
             }
             _liveValues.Clear();
             foreach (var liveValue in _seed.LiveValues)
@@ -168,10 +174,12 @@ public sealed class StandInDevice : IAsyncDisposable
                     break;
                 case Request.CmdOneofCase.SetParameter:
                     var key = Key(request.SetParameter.Address, request.SetParameter.Index);
-                    if (_store.ContainsKey(key))
-                        _store[key] = request.SetParameter.Value;
-                    else
+                    if (!_store.ContainsKey(key))
                         response.Error = BelrofenErrors.NotFound;
+                    else if (_maxima.TryGetValue(key, out var maximum) && long.TryParse(Text(request.SetParameter.Value), out var number) && number > maximum)
+                        response.Error = BelrofenErrors.TooLarge;
+                    else
+                        _store[key] = request.SetParameter.Value;
                     break;
                 case Request.CmdOneofCase.SubscribeLivevalue:
                     var address = request.SubscribeLivevalue.Address;

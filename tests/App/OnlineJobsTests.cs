@@ -151,4 +151,115 @@ public class OnlineJobsTests(HostFixture fixture)
         Assert.Equal("Pump station", device.Read(0, 2, 1));
         await fixture.UnplugAsync(device);
     }
+
+    private async Task<T> EditorControlAsync<T>(object block) where T : View
+    {
+        await GuiAsync(GuiModelBase.ControlTypes.BlockEditor, block);
+        return (await InContentAsync<T>()).First();
+    }
+
+    private Task PickAsync(View control, string label)
+        => fixture.OnUiAsync(() =>
+        {
+            var picker = Find<Picker>(control).Single();
+            picker.SelectedIndex = picker.ItemsSource.Cast<object>().Select(item => item.ToString()).ToList().IndexOf(label);
+            return true;
+        });
+
+    [Fact]
+    public async Task Edits_AreWrittenToTheDevice_AndRefusedValuesStay()
+    {
+        var (device, model) = await fixture.ConnectAsync("ON0008");
+        var channel = model.Context!.Channels[1];
+        await fixture.SendAsync(NavigationControl.Commands.ToggleWriteProtection);
+
+        async Task EnterAsync(View control, string text)
+        {
+            await fixture.OnUiAsync(() => { var entry = Find<Entry>(control).Single(); entry.Text = text; entry.SendCompleted(); return true; });
+            await fixture.SettleAsync();
+        }
+
+        var current = await EditorControlAsync<NumericInputControl>(channel.FunctionBlocks[11]);
+        await EnterAsync(current, "2.5");
+        Assert.True(await fixture.EventuallyAsync(() => device.Read(1, 11, 2) == "2500"));
+        await EnterAsync(current, "3.5");
+        Assert.Equal("2500", device.Read(1, 11, 2));
+
+        var frequency = await EditorControlAsync<SelectFrequencyControl>(channel.FunctionBlocks[11]);
+        await PickAsync(frequency, "50");
+        Assert.True(await fixture.EventuallyAsync(() => device.Read(1, 11, 3) == "50000"));
+        await PickAsync(frequency, "100");
+        await fixture.SettleAsync();
+        Assert.Equal(("50000", 50000u), (device.Read(1, 11, 3), channel.FunctionBlocks[11].Parameters[3].Value.ToUint()));
+
+        await PickAsync(await EditorControlAsync<SelectInterfaceControl>(channel.FunctionBlocks[10]), "Analog input 2");
+        Assert.True(await fixture.EventuallyAsync(() => device.Read(1, 10, 1) == "2"));
+        await PickAsync(await EditorControlAsync<SelectSignalTypeControl>(channel.FunctionBlocks[10]), "Current");
+        Assert.True(await fixture.EventuallyAsync(() => device.Read(1, 10, 2) == "2"));
+        await PickAsync(await EditorControlAsync<SelectSetPointFunctionControl>(channel.FunctionBlocks[10]), "Set-point function");
+        Assert.True(await fixture.EventuallyAsync(() => device.Read(1, 10, 3) == "14"));
+
+        var enable = await EditorControlAsync<SwitchControl>(channel.FunctionBlocks[12]);
+        await fixture.OnUiAsync(() => Find<Switch>(enable).Single().IsToggled = false);
+        Assert.True(await fixture.EventuallyAsync(() => device.Read(1, 12, 1) == "0"));
+        await PickAsync(await EditorControlAsync<SelectChannelEnableControl>(channel.FunctionBlocks[12]), "Off");
+        Assert.True(await fixture.EventuallyAsync(() => device.Read(1, 12, 2) == "0"));
+
+        await fixture.SendAsync(NavigationControl.Commands.OpenDeviceBlock);
+        await EnterAsync((await InContentAsync<TextInputControl>()).Single(), "PUMP2");
+        Assert.True(await fixture.EventuallyAsync(() => device.Read(0, 2, 1) == "PUMP2"));
+        await DisconnectAsync(device);
+    }
+
+    [Fact]
+    public async Task ApplicationPicker_WritesTheApplication_AndTheDiagramFollows()
+    {
+        var (device, model) = await fixture.ConnectAsync("ON0009");
+        await fixture.SendAsync(NavigationControl.Commands.ToggleWriteProtection);
+        await GuiAsync(GuiModelBase.ControlTypes.SelectChannel, 2u);
+
+        await PickAsync(await EditorControlAsync<SelectApplicationControl>(model.Context!.Channels[2]), AppResources.applications_amplifier);
+
+        Assert.True(await fixture.EventuallyAsync(() => device.Read(2, 0, 2) == "1"));
+        Assert.True(await fixture.EventuallyAsync(() => Find<FunctionBlockControl>((View)fixture.Model.DiagramPresenter.Content).Count() == 2));
+        await DisconnectAsync(device);
+    }
+
+    [Fact]
+    public async Task AllocationList_ShowsTheAllocations_AndOpensOnAConflict()
+    {
+        var (device, model) = await fixture.ConnectAsync("ON0010");
+        await fixture.SendAsync(NavigationControl.Commands.AllocationList);
+        string[] Allocations() => fixture.Model.WidgetsArea.TryGet(typeof(AllocationListView), out AllocationListView list)
+            ? Find<ButtonControl>(list).Select(b => string.Concat(b.FormattedText?.Spans.Select(span => span.Text) ?? [])).ToArray()
+            : [];
+
+        var allocations = await fixture.OnUiAsync<string[]>(Allocations);
+        Assert.True(allocations.Any(text => text.Contains("Analog input 1 → Set point") && text.Contains("Left")), string.Join(" | ", allocations));
+
+        await fixture.OnUiAsync(() => { fixture.Model.WidgetsArea.Clear(); return true; });
+        await fixture.SendAsync(NavigationControl.Commands.ToggleWriteProtection);
+        await GuiAsync(GuiModelBase.ControlTypes.SelectChannel, 2u);
+        await PickAsync(await EditorControlAsync<SelectApplicationControl>(model.Context!.Channels[2]), AppResources.applications_amplifier);
+        Assert.True(await fixture.EventuallyAsync(() => model.Context.Channels[2].FunctionBlocks.ContainsKey(10)));
+        await PickAsync(await EditorControlAsync<SelectInterfaceControl>(model.Context.Channels[2].FunctionBlocks[10]), "Analog input 1");
+
+        Assert.True(await fixture.EventuallyAsync(() => Allocations().Length > 0));
+        Assert.Equal("0", device.Read(2, 10, 1));
+        await DisconnectAsync(device);
+    }
+
+    [Fact]
+    public async Task LiveValues_AndActivity_FollowTheDevice()
+    {
+        var (device, model) = await fixture.ConnectAsync("ON0011");
+        await fixture.SendAsync(NavigationControl.Commands.OpenDeviceBlock);
+        var voltage = (await InContentAsync<LabelLiveValueControl>()).First();
+
+        var first = await fixture.OnUiAsync(() => Find<Label>(voltage).Single().Text);
+        Assert.True(await fixture.EventuallyAsync(() => Find<Label>(voltage).Single().Text is { } text && text != first && text.EndsWith(" V")), first);
+        Assert.True(await fixture.EventuallyAsync(() => Find<ActivityControl>(fixture.Model.NavigationArea).Single() is var activity
+            && Find<Label>(activity).Any(label => label.AnimationIsRunning("Activity"))));
+        await DisconnectAsync(device);
+    }
 }

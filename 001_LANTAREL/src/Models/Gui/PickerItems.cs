@@ -16,7 +16,7 @@ public abstract class PickerItems<TItem, TId> : ObservableCollection<TItem>, IDi
     {
         public TId Id { get; init; } = default!;
         public string Label { get; init; } = string.Empty;
-        public override string ToString() => Label;
+        public sealed override string ToString() => Label;
     }
 
     public bool TryGet(TId id, [NotNullWhen(true)] out TItem? item)
