@@ -52,7 +52,7 @@ public sealed class HostRuntime : IPlatformApplication
 
     private void Start()
     {
-        Directory.CreateDirectory(DataFolder);
+        Install();
         DispatcherProvider.SetCurrent(Ui);
         SetPlatformService(typeof(MainThread), "SetCustomImplementation", (Func<bool>)(() => Ui.IsUiThread), (Action<Action>)Ui.Post);
         SetPlatformService(typeof(Preferences), "SetDefault", new FilePreferences(Path.Combine(DataFolder, "preferences.json")));
@@ -90,6 +90,24 @@ public sealed class HostRuntime : IPlatformApplication
             .InvokeEvents<WindowsLifecycle.OnWindowCreated>(nameof(WindowsLifecycle.OnWindowCreated), created => created(PlatformWindow));
         ((IWindow)Window).Created();
         ((IWindow)Window).Activated();
+    }
+
+    /// <summary>
+    /// The installer's part: the app's help pages and sample product go into the data folder
+    /// where none are yet.
+    /// </summary>
+    private void Install()
+    {
+        var shipped = Path.Combine(AppContext.BaseDirectory, "Data");
+        foreach (var file in Directory.EnumerateFiles(shipped, "*", SearchOption.AllDirectories))
+        {
+            var target = Path.Combine(DataFolder, Path.GetRelativePath(shipped, file));
+            if (!File.Exists(target))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(target)!);
+                File.Copy(file, target);
+            }
+        }
     }
 
     /// <summary>
