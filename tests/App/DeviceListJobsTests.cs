@@ -27,7 +27,7 @@ public class DeviceListJobsTests(HostFixture fixture)
     {
         await fixture.SendAsync(NavigationControl.Commands.SelectDevice);
         var view = Assert.IsType<SelectDeviceView>(await fixture.OnUiAsync(() => fixture.Model.ContentArea.Content));
-        Assert.True(await fixture.EventuallyAsync(() => Factory.Devices.Count == 0));
+        Assert.True(await fixture.EventuallyAsync(() => Factory.Devices.Count == 0), string.Join(",", Factory.Devices.Select(d => d.BelrofenGuid + d.Port)));
         Assert.Contains(AppResources.no_devices_connected, await fixture.OnUiAsync(() => Find<CollectionView>(view).Single().EmptyView is ContentView empty ? Find<Label>(empty).Select(l => l.Text).ToArray() : []));
 
         var device = fixture.PlugIn("LIST0001");

@@ -4,19 +4,35 @@ using LANTAREL.Models.Messages;
 using LANTAREL.PageModels;
 using GARRIRIA.Models.Factory;
 using GARRIRIA.Services.Factory;
-using LANTAREL.Models.Messages;
 using Stubs.Device;
 using Stubs.Host;
 
 namespace BRIVEVIK.Tests.App;
 
 /// <summary>
-/// The program as the host starts it, once for all tests of the collection, with its data and
-/// plug-and-play folders under a fresh temporary folder.
+/// The program as the host starts it, once for all tests (the quit collection runs last on the same
+/// program), with its data and plug-and-play folders under a fresh temporary folder and its update
+/// address on <see cref="UpdateServer"/>.
 /// </summary>
 public sealed class HostFixture : IAsyncLifetime
 {
-    public string Folder { get; } = Directory.CreateTempSubdirectory("brivevik-tests-").FullName;
+    private static readonly string SharedFolder = Directory.CreateTempSubdirectory("brivevik-tests-").FullName;
+
+    private static Task<HostRuntime>? _shared;
+
+    public string Folder => SharedFolder;
+
+    public static UpdateServer UpdateServer { get; } = new();
+
+    /// <summary>
+    /// The questions asked while the program started.
+    /// </summary>
+    public static string[] StartQuestions { get; private set; } = [];
+
+    /// <summary>
+    /// The address the browser opened while the program started.
+    /// </summary>
+    public static Uri? StartOpened { get; private set; }
 
     public HostRuntime Host { get; private set; } = null!;
 
@@ -43,9 +59,26 @@ public sealed class HostFixture : IAsyncLifetime
             if (message.Value == GARRIRIA.Models.Messages.DeviceMessage.Types.Identifying) Interlocked.Increment(ref fixture._identifying);
             if (message.Value == GARRIRIA.Models.Messages.DeviceMessage.Types.Identified) Interlocked.Decrement(ref fixture._identifying);
         });
-        Host = await HostRuntime.StartAsync();
+        Host = await (_shared ??= StartHostAsync());
         Host.Ui.OnError = exception => Errors.Add(exception);
         await SettleAsync();
+    }
+
+    /// <summary>
+    /// Starts the program with a newer version on the update server and waits for its question.
+    /// </summary>
+    private async Task<HostRuntime> StartHostAsync()
+    {
+        UpdateServer.Json = """{ "update_url": "http://localhost/brivevik/download", "latest_version": "99.1.0" }""";
+        new FilePreferences(Path.Combine(Folder, "config", "BRIVEVIK", "preferences.json")).Set("update_address", UpdateServer.Address);
+        var host = await HostRuntime.StartAsync();
+        for (var i = 0; i < 100 && host.Browser.LastOpened is null; i++)
+        {
+            await Task.Delay(100);
+        }
+        StartQuestions = [.. Questions];
+        StartOpened = host.Browser.LastOpened;
+        return host;
     }
 
     public List<Exception> Errors { get; } = [];
@@ -145,4 +178,57 @@ public sealed class HostFixture : IAsyncLifetime
 public class HostCollection : ICollectionFixture<HostFixture>
 {
     public const string Name = "host";
+}
+
+/// <summary>
+/// Quitting ends the program, so its collection runs after all others.
+/// </summary>
+[CollectionDefinition(Name)]
+public class QuitCollection : ICollectionFixture<HostFixture>
+{
+    public const string Name = "quit";
+}
+
+public class QuitLastOrderer : ITestCollectionOrderer
+{
+    public IEnumerable<Xunit.Abstractions.ITestCollection> OrderTestCollections(IEnumerable<Xunit.Abstractions.ITestCollection> testCollections)
+        => testCollections.OrderBy(collection => collection.DisplayName == QuitCollection.Name);
+}
+
+/// <summary>
+/// Serves the latest-version JSON of the update check on this machine; without JSON it answers
+/// not found.
+/// </summary>
+public sealed class UpdateServer
+{
+    private readonly System.Net.HttpListener _listener = new();
+
+    public string? Json { get; set; }
+
+    public string Address { get; }
+
+    public UpdateServer()
+    {
+        var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        probe.Start();
+        var port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        Address = $"http://localhost:{port}/latest_version.json";
+        _listener.Prefixes.Add($"http://localhost:{port}/");
+        _listener.Start();
+        _ = Task.Run(async () =>
+        {
+            while (true)
+            {
+                var context = await _listener.GetContextAsync();
+                var json = Json;
+                context.Response.StatusCode = json is null ? 404 : 200;
+                if (json is not null)
+                {
+                    await context.Response.OutputStream.WriteAsync(System.Text.Encoding.UTF8.GetBytes(json));
+                }
+                context.Response.Close();
+            }
+        });
+    }
 }

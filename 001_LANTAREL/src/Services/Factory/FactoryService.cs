@@ -71,7 +71,7 @@ namespace LANTAREL.Services.Factory
 
             try
             {
-                string response = await httpClient.GetStringAsync("https://updates.example/downloads/software/detail/brivevik/latest_version.json");
+                string response = await httpClient.GetStringAsync(SettingsService.UpdateAddress);
                 JsonJalnenexUpdateInformation? jsonJalnenexUpdateInformation = JsonSerializer.Deserialize(response, SerializationContext.Default.JsonJalnenexUpdateInformation);
 
                 // Only a strictly newer remote version is announced. A null result from

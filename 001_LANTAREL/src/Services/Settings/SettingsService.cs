@@ -30,6 +30,21 @@ namespace LANTAREL.Services.Settings
         }
         #endregion Culture
 
+        #region UpdateAddress
+        private const string UPDATE_ADDRESS_TOKEN = "update_address";
+
+        /// <summary>
+        /// The getter returns this whenever nothing is stored under UPDATE_ADDRESS_TOKEN.
+        /// </summary>
+        private readonly string UpdateAddressDefault = "https://updates.example/downloads/software/detail/brivevik/latest_version.json";
+
+        public string UpdateAddress
+        {
+            get => Microsoft.Maui.Storage.Preferences.Default.Get<string>(UPDATE_ADDRESS_TOKEN, UpdateAddressDefault);
+            set => Microsoft.Maui.Storage.Preferences.Default.Set<string>(UPDATE_ADDRESS_TOKEN, value);
+        }
+        #endregion UpdateAddress
+
         #region Debug
         /// <summary>
         /// Not stored in Preferences, so it resets every session.

@@ -25,4 +25,8 @@ public interface ISettingsService
     /// Culture name used for localization.
     /// </summary>
     string Culture { get; set; }
+    /// <summary>
+    /// Where the update check reads the latest version.
+    /// </summary>
+    string UpdateAddress { get; set; }
 }

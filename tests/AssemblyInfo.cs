@@ -1,0 +1,2 @@
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("BRIVEVIK.Tests.App.QuitLastOrderer", "BRIVEVIK.Tests")]
