@@ -2,6 +2,7 @@
 // itself in the plug-and-play folder of the WMI stand-in and answers the application-mode
 // protocol on a pseudo-terminal: [length][protobuf] frames, a parameter store seeded from its
 // data file, live values for subscribed addresses, and the session with its root token.
+// start_bootloader takes it into its bootloader (Bootloader.cs).
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using BRIVEVIK_Protobuf;
@@ -9,7 +10,7 @@ using Google.Protobuf;
 
 namespace Stubs.Device;
 
-public sealed class StandInDevice : IAsyncDisposable
+public sealed partial class StandInDevice : IAsyncDisposable
 {
     #region Seed file
 
@@ -43,6 +44,7 @@ public sealed class StandInDevice : IAsyncDisposable
     private ByteString _token = ByteString.Empty;
     private Task _reader = Task.CompletedTask;
     private Task _liveValueSender = Task.CompletedTask;
+    private Task _replug = Task.CompletedTask;
 
     private StandInDevice(Seed seed, string plugAndPlayFolder)
     {
@@ -65,7 +67,8 @@ public sealed class StandInDevice : IAsyncDisposable
     public static StandInDevice Start(Seed seed, string? plugAndPlayFolder = null)
     {
         var device = new StandInDevice(seed, plugAndPlayFolder ?? DefaultPlugAndPlayFolder);
-        device.Attach();
+        device.Attach(bootloader: false);
+        device._liveValueSender = Task.Run(device.SendLiveValues);
         return device;
     }
 
@@ -78,15 +81,15 @@ public sealed class StandInDevice : IAsyncDisposable
     }
 
     /// <summary>
-    /// Plugs the device in: a new line, announced with the application product id.
+    /// Plugs the device in: a new line, announced with the application product id or, in the
+    /// bootloader, with its own.
     /// </summary>
-    private void Attach()
+    private void Attach(bool bootloader)
     {
         _line = new PseudoTerminal();
-        _reader = Task.Run(ReadRequests);
-        _liveValueSender = Task.Run(SendLiveValues);
+        _reader = Task.Run(bootloader ? ReadFrames : ReadRequests);
         Directory.CreateDirectory(PlugAndPlayFolder);
-        File.WriteAllText(EntryFile, $"DeviceID=USB\\VID_36C3&PID_0010\\{_seed.Serial}\nName={_line.Path}\n");
+        File.WriteAllText(EntryFile, $"DeviceID=USB\\VID_36C3&PID_{(bootloader ? "0001" : "0010")}\\{_seed.Serial}\nName={_line.Path}\n");
     }
 
     private string EntryFile => Path.Combine(PlugAndPlayFolder, _seed.Serial);
@@ -200,6 +203,9 @@ public sealed class StandInDevice : IAsyncDisposable
                     foreach (var (liveValueKey, liveValue) in _liveValues.Where(x => x.Value.Alert && (x.Key.Item1 == 0 || x.Key.Item1 == request.ResetAlerts.Channel)).ToList())
                         _liveValues[liveValueKey] = liveValue with { Value = 0 };
                     break;
+                case Request.CmdOneofCase.StartBootloader:
+                    _replug = ReplugAsync(bootloader: true);
+                    break;
                 case Request.CmdOneofCase.StartParameterFileTransfer:
                 case Request.CmdOneofCase.EndParameterFileTransfer:
                 case Request.CmdOneofCase.SaveInfoParameters:
@@ -257,9 +263,9 @@ public sealed class StandInDevice : IAsyncDisposable
                 _line.Stream.Write([(byte)body.Length, .. body]);
                 _line.Stream.Flush();
             }
-            catch (IOException)
+            catch (Exception exception) when (exception is IOException or ObjectDisposedException)
             {
-                // Nobody listens.
+                // Nobody listens, or the line is down.
             }
         }
     }
@@ -303,8 +309,9 @@ public sealed class StandInDevice : IAsyncDisposable
     /// </summary>
     public async ValueTask DisposeAsync()
     {
-        File.Delete(EntryFile);
         _stop.Cancel();
+        await _replug;
+        File.Delete(EntryFile);
         _line.Dispose();
         await Task.WhenAll(_reader, _liveValueSender);
     }

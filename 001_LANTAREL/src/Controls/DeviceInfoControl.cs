@@ -310,7 +310,8 @@ internal partial class DeviceInfoControl : ContentView, IDisposable
                                     }
                                     .Bind(ButtonControl.CommandProperty, getter: dic => dic.DoStartFirmwareUpdateCommand, mode: BindingMode.OneTime, source: this);
 
-        // The layout holds the property table, then ConnectButton, then FileButton.
+        // The layout holds the property table, then ConnectButton, FileButton and
+        // FirmwareUpdateButton.
         return new VerticalStackLayout
                {
                    Spacing = 10,
@@ -318,7 +319,8 @@ internal partial class DeviceInfoControl : ContentView, IDisposable
                    {
                        topics.Margins(0, 0, 0, 20),
                        ConnectButton,
-                       FileButton
+                       FileButton,
+                       FirmwareUpdateButton
                    }
                };
     }

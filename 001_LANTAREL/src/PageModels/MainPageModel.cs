@@ -435,11 +435,12 @@ namespace LANTAREL.PageModels
                             this.Device = null;
                         }
                         break;
-                    // Disconnecting the open device tears it down; other devices disconnect after
-                    // their identification. The header goes first, then the views; the context is
-                    // closed before the reference is dropped and memory is collected.
+                    // Disconnecting the open device, the one in the header, tears it down; other
+                    // devices disconnect after their identification or a firmware update step.
+                    // The header goes first, then the views; the context is closed before the
+                    // reference is dropped and memory is collected.
                     case DeviceMessage.Types.Disconnected:
-                        if (message.Payload is DeviceModel device2 && this.Device != null && device2 == this.Device)
+                        if (message.Payload is DeviceModel device2 && this.Device != null && device2 == this.HeaderArea.Device)
                         {
                             this.HeaderArea.Device = null;
                             this.DiagramPresenter.Content.DisposeChildViews();

@@ -160,9 +160,7 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
     {
         if (sender is DevicesCollection && e.Action == NotifyCollectionChangedAction.Add)
         {
-            // Only fires when the added items arrive as a List<DeviceModel>; any other collection
-            // type is ignored.
-            if (e.NewItems is List<DeviceModel> devices && devices.Any(x => x.BelrofenGuid.Equals(Guid)) == true)
+            if (e.NewItems?.OfType<DeviceModel>().Any(x => x.BelrofenGuid.Equals(Guid)) == true)
             {
                 // The 500 ms pause gives the freshly added device time to settle before the next
                 // phase talks to it.
@@ -200,7 +198,9 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
             throw new Exception(CoreResources.err_outdated_jalnenex_version);
         }
 
-        if (_firmwareFilePackage!.Type.Equals(FilePackageModel.Types.Firmware) == false)
+        // A package without firmware for the device's hardware revision is refused before the
+        // device is taken into the bootloader, where nothing could be uploaded.
+        if (_firmwareFilePackage!.Type.Equals(FilePackageModel.Types.Firmware) == false || _firmwareFilePackage.TryGet(PackageItem.Types.Firmware, device, out _) == false)
         {
             throw new Exception(CoreResources.err_invalid_file_package);
         }
@@ -392,9 +392,12 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
 
             await device.FromFilePackage(backup, types);
 
-            var succeeded = device.Context != null;
+            // The session of the earlier run ended with it, so a new one is started here.
+            device.CreateSession();
+            var succeeded = device.Context != null && await device.Session!.Start(true);
             if (succeeded == true)
             {
+                device.IsConnected = true;
                 succeeded = await device.Session!.SwitchUser();
             }
 
@@ -424,6 +427,29 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
         { 
             throw new InvalidFirmwarePackageException();
         }
+    }
+
+    /// <summary>
+    /// Writes the restored device, alert and channel parameters, as an import does.
+    /// </summary>
+    private async Task RestoreParameters(DeviceModel device)
+    {
+        await device.CompleteTransmit(DeviceModel.TransmitPresets.Standard);
+        Phase = Phases.VerifyDeviceInfo;
+    }
+
+    /// <summary>
+    /// The device must report the version of the uploaded firmware; one that kept its old image
+    /// refused the package.
+    /// </summary>
+    private void VerifyDeviceInfo(DeviceModel device)
+    {
+        if (device.Session?.BelrofenVersion != TargetVersion)
+        {
+            throw new Exception(CoreResources.err_invalid_file_package);
+        }
+
+        Phase = Phases.Cleanup;
     }
 
     private void CleanUp(DeviceModel device)
@@ -530,41 +556,52 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
                 SetPhaseDependingOnDeviceSituation(device);
             }
 
-            switch (Phase)
+            // Phases that need no restart of the device follow one another in the same run.
+            do
             {
-                case Phases.BackupDevice:
-                    await BackupDevice(device, SelectedBackupLocation);
-                    break;
+                switch (Phase)
+                {
+                    case Phases.BackupDevice:
+                        await BackupDevice(device, SelectedBackupLocation);
+                        break;
 
-                case Phases.StartIntoBootloaderMode:
-                    await StartIntoBootloader(device);
-                    break;
+                    case Phases.StartIntoBootloaderMode:
+                        await StartIntoBootloader(device);
+                        break;
 
-                case Phases.FirmwareUpload:
-                    await FirmwareUpload(device);
-                    break;
+                    case Phases.FirmwareUpload:
+                        await FirmwareUpload(device);
+                        break;
 
-                case Phases.RestoreInfoBackup:
-                    await RestoreInfoBackup(device);
-                    break;
+                    case Phases.RestoreInfoBackup:
+                        await RestoreInfoBackup(device);
+                        break;
 
-                case Phases.SaveInfo:
-                    await SaveInfo(device);
-                    break;
+                    case Phases.SaveInfo:
+                        await SaveInfo(device);
+                        break;
 
-                // Cleanup ends the process; the token is cancelled only after the finished
-                // callback has run.
-                case Phases.Cleanup:
-                    CleanUp(device);
-                    _cts.Cancel();
-                    break;
-                case Phases.RecoverDeliveryCondition:
-                    await RecoverDeliveryCondition(device);
-                    break;
-                case Phases.RestoreSerialAndHardwareRevision:
-                    await RestoreDeviceEssentials(device);
-                    break;
+                    // Cleanup ends the process; the token is cancelled only after the finished
+                    // callback has run.
+                    case Phases.Cleanup:
+                        CleanUp(device);
+                        _cts.Cancel();
+                        break;
+                    case Phases.RecoverDeliveryCondition:
+                        await RecoverDeliveryCondition(device);
+                        break;
+                    case Phases.RestoreSerialAndHardwareRevision:
+                        await RestoreDeviceEssentials(device);
+                        break;
+                    case Phases.RestoreParameters:
+                        await RestoreParameters(device);
+                        break;
+                    case Phases.VerifyDeviceInfo:
+                        VerifyDeviceInfo(device);
+                        break;
+                }
             }
+            while (Phase is Phases.RestoreParameters or Phases.VerifyDeviceInfo or Phases.Cleanup && _cts.IsCancellationRequested == false);
         }
         catch (Exception ex)
         {
