@@ -61,4 +61,22 @@ public class StartJobsTests(HostFixture fixture)
         var english = Assert.IsType<PreferencesView>(await fixture.OnUiAsync(() => fixture.Model.ContentArea.Content));
         Assert.Contains("Preferences", await fixture.OnUiAsync(() => Find<Label>(english).Select(l => l.Text).ToArray()));
     }
+
+    [Fact]
+    public async Task Theme_ColoursFollowTheAppTheme()
+    {
+        await fixture.SendAsync(NavigationControl.Commands.About);
+        var splash = Assert.IsType<SplashScreenView>(await fixture.OnUiAsync(() => fixture.Model.DiagramPresenter.Content));
+        try
+        {
+            await fixture.OnUiAsync(() => Application.Current!.UserAppTheme = AppTheme.Dark);
+            Assert.Equal(LANTAREL.Resources.Styles.Bririfen.DarkAnthrazit, await fixture.OnUiAsync(() => splash.BackgroundColor));
+            await fixture.OnUiAsync(() => Application.Current!.UserAppTheme = AppTheme.Light);
+            Assert.Equal(LANTAREL.Resources.Styles.Bririfen.DarkGrey, await fixture.OnUiAsync(() => splash.BackgroundColor));
+        }
+        finally
+        {
+            await fixture.OnUiAsync(() => Application.Current!.UserAppTheme = AppTheme.Unspecified);
+        }
+    }
 }
