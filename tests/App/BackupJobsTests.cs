@@ -18,9 +18,6 @@ namespace BRIVEVIK.Tests.App;
 [Collection(HostCollection.Name)]
 public class BackupJobsTests(HostFixture fixture)
 {
-    private static IEnumerable<T> Find<T>(IVisualTreeElement element)
-        => element.GetVisualChildren().SelectMany(child => (child is T found ? [found] : Enumerable.Empty<T>()).Concat(Find<T>(child)));
-
     private string Folder(string name) => Directory.CreateDirectory(Path.Combine(fixture.Folder, name)).FullName;
 
     private async Task<string> SaveBackupAsync(string folder)

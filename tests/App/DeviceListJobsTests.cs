@@ -15,10 +15,7 @@ namespace BRIVEVIK.Tests.App;
 [Collection(HostCollection.Name)]
 public class DeviceListJobsTests(HostFixture fixture)
 {
-    private static IEnumerable<T> Find<T>(IVisualTreeElement element)
-        => element.GetVisualChildren().SelectMany(child => (child is T found ? [found] : Enumerable.Empty<T>()).Concat(Find<T>(child)));
-
-    private IFactoryService Factory => (IFactoryService)fixture.Host.Services.GetService(typeof(IFactoryService))!;
+    private IFactoryService Factory => fixture.Factory;
 
     private Task<bool> ListedAsync(string serial, bool listed = true) => fixture.EventuallyAsync(() => Factory.Devices.Any(d => d.BelrofenGuid == serial && d.IsSupported) == listed);
 

@@ -1,12 +1,9 @@
 using System.Buffers.Binary;
-using CommunityToolkit.Mvvm.Messaging;
 using GARRIRIA;
 using GARRIRIA.Models.Factory;
 using GARRIRIA.Models.Files;
-using GARRIRIA.Models.Gui.Base;
 using LANTAREL;
 using LANTAREL.Controls;
-using LANTAREL.Models.Messages;
 using LANTAREL.Views;
 
 namespace BRIVEVIK.Tests.App;
@@ -17,9 +14,6 @@ namespace BRIVEVIK.Tests.App;
 [Collection(HostCollection.Name)]
 public class FirmwareUpdateJobTests(HostFixture fixture)
 {
-    private static IEnumerable<T> Find<T>(IVisualTreeElement element)
-        => element.GetVisualChildren().SelectMany(child => (child is T found ? [found] : Enumerable.Empty<T>()).Concat(Find<T>(child)));
-
     /// <summary>
     /// A firmware package with one image: an MCUboot header carrying the version, then its code.
     /// </summary>
@@ -45,12 +39,8 @@ public class FirmwareUpdateJobTests(HostFixture fixture)
     /// </summary>
     private async Task<(DeviceModel Model, FirmwareUpdateProcess Process, View Card)> StartUpdateAsync(string serial, string package, string backups)
     {
-        await fixture.SendAsync(NavigationControl.Commands.SelectDevice);
-        Assert.True(await fixture.EventuallyAsync(() => fixture.Factory.Devices.Any(d => d.BelrofenGuid == serial && d.IsSupported)));
-        await fixture.IdleAsync();
-        var model = await fixture.OnUiAsync(() => fixture.Factory.Devices.Single(d => d.BelrofenGuid == serial));
-        await fixture.OnUiAsync(() => WeakReferenceMessenger.Default.Send(new GuiControlMessage(GuiModelBase.ControlTypes.DeviceSelect, model)));
-        await fixture.SettleAsync();
+        var model = await fixture.SelectAsync(serial);
+        Assert.True(model.IsSupported);
         await PressAsync(await fixture.OnUiAsync(() => fixture.Model.WidgetsArea.TryGet(typeof(DeviceInfoView), out DeviceInfoView info) ? (View)info : null!), AppResources.firmware_update);
 
         var (process, card) = await fixture.OnUiAsync(() =>

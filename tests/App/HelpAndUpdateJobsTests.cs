@@ -13,9 +13,6 @@ namespace BRIVEVIK.Tests.App;
 [Collection(HostCollection.Name)]
 public class HelpAndUpdateJobsTests(HostFixture fixture)
 {
-    private static IEnumerable<T> Find<T>(IVisualTreeElement element)
-        => element.GetVisualChildren().SelectMany(child => (child is T found ? [found] : Enumerable.Empty<T>()).Concat(Find<T>(child)));
-
     [Fact]
     public void UpdateCheck_AtStart_AnnouncesTheNewerVersion_AndOpensItsDownloadPage()
     {
@@ -51,12 +48,7 @@ public class HelpAndUpdateJobsTests(HostFixture fixture)
     public async Task DownloadPage_OfAnUnsupportedDevicesCard_OpensInTheBrowser()
     {
         var device = fixture.PlugIn("UP0001", "2.0.0");
-        await fixture.SendAsync(NavigationControl.Commands.SelectDevice);
-        Assert.True(await fixture.EventuallyAsync(() => fixture.Factory.Devices.Any(d => d.BelrofenGuid == "UP0001")));
-        await fixture.IdleAsync();
-        var model = await fixture.OnUiAsync(() => fixture.Factory.Devices.Single(d => d.BelrofenGuid == "UP0001"));
-        await fixture.OnUiAsync(() => WeakReferenceMessenger.Default.Send(new LANTAREL.Models.Messages.GuiControlMessage(GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.DeviceSelect, model)));
-        await fixture.SettleAsync();
+        await fixture.SelectAsync("UP0001");
 
         var download = await fixture.OnUiAsync(() => fixture.Model.WidgetsArea.TryGet(typeof(DeviceInfoView), out DeviceInfoView card) ? Find<ButtonControl>(card).Single(b => b.Text == AppResources.download_jalnenex_update) : null);
         await fixture.OnUiAsync(() => { download!.Command.Execute(download.CommandParameter); return true; });

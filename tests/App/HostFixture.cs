@@ -9,6 +9,15 @@ using Stubs.Host;
 
 namespace BRIVEVIK.Tests.App;
 
+public static class VisualTree
+{
+    /// <summary>
+    /// Every element of type T below the element, depth first.
+    /// </summary>
+    public static IEnumerable<T> Find<T>(IVisualTreeElement element)
+        => element.GetVisualChildren().SelectMany(child => (child is T found ? [found] : Enumerable.Empty<T>()).Concat(Find<T>(child)));
+}
+
 /// <summary>
 /// The program as the host starts it, once for all tests (the quit collection runs last on the same
 /// program), with its data and plug-and-play folders under a fresh temporary folder and its update
@@ -132,19 +141,31 @@ public sealed class HostFixture : IAsyncLifetime
     public IFactoryService Factory => (IFactoryService)Host.Services.GetService(typeof(IFactoryService))!;
 
     /// <summary>
+    /// Shows the device list, waits until the device is listed and picks it, as a tap on its row
+    /// does.
+    /// </summary>
+    internal async Task<DeviceModel> SelectAsync(string serial)
+    {
+        await SendAsync(NavigationControl.Commands.SelectDevice);
+        Assert.True(await EventuallyAsync(() => Factory.Devices.Any(d => d.BelrofenGuid == serial)));
+        // The list view and the plug-in event both look for devices; the second look identifies
+        // the device once more, on its own port, before it can be used.
+        await IdleAsync();
+        var model = await OnUiAsync(() => Factory.Devices.Single(d => d.BelrofenGuid == serial));
+        await OnUiAsync(() => WeakReferenceMessenger.Default.Send(new GuiControlMessage(GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.DeviceSelect, model)));
+        await SettleAsync();
+        return model;
+    }
+
+    /// <summary>
     /// Plugs in a stand-in device, picks it in the device list and connects it as the card's
     /// Connect button does.
     /// </summary>
     internal async Task<(StandInDevice Device, DeviceModel Model)> ConnectAsync(string serial)
     {
         var device = PlugIn(serial);
-        await SendAsync(NavigationControl.Commands.SelectDevice);
-        Assert.True(await EventuallyAsync(() => Factory.Devices.Any(d => d.BelrofenGuid == serial && d.IsSupported)));
-        // The list view and the plug-in event both look for devices; the second look identifies
-        // the device once more, on its own port, before it can be connected.
-        await IdleAsync();
-        var model = await OnUiAsync(() => Factory.Devices.Single(d => d.BelrofenGuid == serial));
-        await OnUiAsync(() => WeakReferenceMessenger.Default.Send(new GuiControlMessage(GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.DeviceSelect, model)));
+        var model = await SelectAsync(serial);
+        Assert.True(model.IsSupported);
         await SendAsync(NavigationControl.Commands.ConnectDevice);
         Assert.True(await EventuallyAsync(() => model.IsConnected && Model.Device == model && Model.DiagramPresenter.Content is LANTAREL.Views.ApplicationView));
         await SettleAsync();

@@ -18,9 +18,6 @@ namespace BRIVEVIK.Tests.App;
 [Collection(HostCollection.Name)]
 public class OnlineJobsTests(HostFixture fixture)
 {
-    private static IEnumerable<T> Find<T>(IVisualTreeElement element)
-        => element.GetVisualChildren().SelectMany(child => (child is T found ? [found] : Enumerable.Empty<T>()).Concat(Find<T>(child)));
-
     private Task<View> ContentAsync() => fixture.OnUiAsync(() => (View)fixture.Model.ContentArea.Content);
 
     private Task<T[]> InContentAsync<T>() => fixture.OnUiAsync(() => Find<T>((View)fixture.Model.ContentArea.Content).ToArray());

@@ -10,9 +10,6 @@ namespace BRIVEVIK.Tests.App;
 [Collection(HostCollection.Name)]
 public class StartJobsTests(HostFixture fixture)
 {
-    private static IEnumerable<T> Find<T>(IVisualTreeElement element)
-        => element.GetVisualChildren().SelectMany(child => (child is T found ? [found] : Enumerable.Empty<T>()).Concat(Find<T>(child)));
-
     private Task<NavigationControl.Commands[]> NavigationAsync()
         => fixture.OnUiAsync(() => Find<NavigationControl>(fixture.Model.NavigationArea).Single().Definitions.Select(d => d.Command).ToArray());
 
