@@ -143,18 +143,7 @@ public sealed partial class StandInDevice
             packets.AddRange(text.Skip(offset).Take(124));
             packets.Add(0x0a);
         }
-        lock (_line)
-        {
-            try
-            {
-                _line.Stream.Write([.. packets]);
-                _line.Stream.Flush();
-            }
-            catch (Exception exception) when (exception is IOException or ObjectDisposedException)
-            {
-                // The line is down.
-            }
-        }
+        Write([.. packets]);
     }
 
     private byte[] Answer(byte[] frame)

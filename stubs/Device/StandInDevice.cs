@@ -256,11 +256,16 @@ public sealed partial class StandInDevice : IAsyncDisposable
     private void Send(Response response)
     {
         var body = response.ToByteArray();
+        Write([(byte)body.Length, .. body]);
+    }
+
+    private void Write(byte[] bytes)
+    {
         lock (_line)
         {
             try
             {
-                _line.Stream.Write([(byte)body.Length, .. body]);
+                _line.Stream.Write(bytes);
                 _line.Stream.Flush();
             }
             catch (Exception exception) when (exception is IOException or ObjectDisposedException)
