@@ -86,16 +86,19 @@ public class FirmwareUpdateJobTests(HostFixture fixture)
         var backups = Directory.CreateDirectory(Path.Combine(fixture.Folder, "firmware-backups")).FullName;
         var asked = fixture.Questions.Count;
 
-        var (_, process, _) = await StartUpdateAsync("FW0001", await FirmwarePackageAsync("1.1.0", "B"), backups);
+        var (_, process, card) = await StartUpdateAsync("FW0001", await FirmwarePackageAsync("1.1.0", "B"), backups);
 
         var phases = new List<FirmwareUpdateProcess.Phases>();
         process.PropertyChanged += (_, e) => { if (e.PropertyName == nameof(process.Phase)) lock (phases) phases.Add(process.Phase); };
+        Assert.True(await fixture.EventuallyAsync(() => Find<Label>(card).Select(l => l.Text).Where(t => t is "1.0.0" or "1.1.0").SequenceEqual(["1.0.0", "1.1.0"])));
         for (var i = 0; i < 600 && fixture.Factory.FirmwareUpdates.Contains(process); i++)
         {
             await Task.Delay(100);
         }
         Assert.DoesNotContain(process, fixture.Factory.FirmwareUpdates);
         Assert.Equal(1u << 16 | 1u << 8, device.Version);
+        Assert.True(fixture.Factory.Devices.TryGet("FW0001", out var updated));
+        Assert.Equal(new BelrofenVersion("1.1.0"), updated.BelrofenVersion);
         Assert.Equal("PUMP7", device.Read(0, 2, 1));
         Assert.Equal([FirmwareUpdateProcess.Phases.FirmwareUpload, FirmwareUpdateProcess.Phases.RestoreInfoBackup, FirmwareUpdateProcess.Phases.RestoreParameters, FirmwareUpdateProcess.Phases.VerifyDeviceInfo, FirmwareUpdateProcess.Phases.Cleanup], phases.Where(p => p != FirmwareUpdateProcess.Phases.BackupDevice));
         Assert.Single(Directory.EnumerateFiles(backups));

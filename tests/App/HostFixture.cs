@@ -158,12 +158,12 @@ public sealed class HostFixture : IAsyncLifetime
     }
 
     /// <summary>
-    /// Plugs in a stand-in device, picks it in the device list and connects it as the card's
-    /// Connect button does.
+    /// Plugs in a stand-in device, unless it is given, picks it in the device list and connects it
+    /// as the card's Connect button does.
     /// </summary>
-    internal async Task<(StandInDevice Device, DeviceModel Model)> ConnectAsync(string serial)
+    internal async Task<(StandInDevice Device, DeviceModel Model)> ConnectAsync(string serial, StandInDevice? device = null)
     {
-        var device = PlugIn(serial);
+        device ??= PlugIn(serial);
         var model = await SelectAsync(serial);
         Assert.True(model.IsSupported);
         await SendAsync(NavigationControl.Commands.ConnectDevice);

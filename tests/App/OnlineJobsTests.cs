@@ -84,12 +84,17 @@ public class OnlineJobsTests(HostFixture fixture)
     public async Task ChannelTab_ShowsThatChannelsDiagram_OrNoApplication()
     {
         var (device, model) = await fixture.ConnectAsync("ON0004");
+        var block = model.Context!.Channels[1].FunctionBlocks[10];
+        await GuiAsync(GuiModelBase.ControlTypes.FunctionBlock, block);
 
         await GuiAsync(GuiModelBase.ControlTypes.SelectChannel, 2u);
 
-        Assert.Equal(2u, model.Context!.SelectedChannelId);
+        Assert.Equal(2u, model.Context.SelectedChannelId);
         var texts = await fixture.OnUiAsync(() => Find<Label>((View)fixture.Model.DiagramPresenter.Content).Select(l => l.Text).ToArray());
         Assert.Contains(AppResources.no_application_in_the_channel, texts);
+        await GuiAsync(GuiModelBase.ControlTypes.SelectChannel, 1u);
+        await GuiAsync(GuiModelBase.ControlTypes.FunctionBlock, block);
+        Assert.Equal(block, await fixture.OnUiAsync(() => (fixture.Model.ContentArea.Content as BlockEditorView)?.FunctionBlock));
         await DisconnectAsync(device);
     }
 
@@ -177,10 +182,13 @@ public class OnlineJobsTests(HostFixture fixture)
         }
 
         var current = await EditorControlAsync<NumericInputControl>(channel.FunctionBlocks[11]);
+        string CurrentText() => Find<Entry>(current).Single().Text;
+        Assert.Equal("1.500", await fixture.OnUiAsync(CurrentText));
         await EnterAsync(current, "2.5");
         Assert.True(await fixture.EventuallyAsync(() => device.Read(1, 11, 2) == "2500"));
         await EnterAsync(current, "3.5");
         Assert.Equal("2500", device.Read(1, 11, 2));
+        Assert.True(await fixture.EventuallyAsync(() => CurrentText() == "2.500"));
 
         var frequency = await EditorControlAsync<SelectFrequencyControl>(channel.FunctionBlocks[11]);
         await PickAsync(frequency, "50");
@@ -219,6 +227,17 @@ public class OnlineJobsTests(HostFixture fixture)
 
         Assert.True(await fixture.EventuallyAsync(() => device.Read(2, 0, 2) == "1"));
         Assert.True(await fixture.EventuallyAsync(() => Find<FunctionBlockControl>((View)fixture.Model.DiagramPresenter.Content).Count() == 2));
+
+        // Connected again, both channels' blocks allocate their solenoids; removing channel 2's
+        // application frees only channel 2's.
+        await fixture.SendAsync(NavigationControl.Commands.DisconnectDevice);
+        (_, model) = await fixture.ConnectAsync("ON0009", device);
+        Assert.Contains(model.Context!.AllocatedInterfaces, a => a.ChannelId == 2 && a.InterfaceId == 502);
+        await fixture.SendAsync(NavigationControl.Commands.ToggleWriteProtection);
+        await PickAsync(await EditorControlAsync<SelectApplicationControl>(model.Context.Channels[2]), AppResources.undefined);
+
+        Assert.True(await fixture.EventuallyAsync(() => device.Read(2, 0, 2) == "0" && !model.Context.AllocatedInterfaces.Any(a => a.ChannelId == 2)));
+        Assert.Contains(model.Context.AllocatedInterfaces, a => a.ChannelId == 1 && a.InterfaceId == 501);
         await DisconnectAsync(device);
     }
 

@@ -374,6 +374,7 @@ class FirmwareUpdateControl : ContentView, IDisposable
             {
                 _title.ClearValue(Label.TextProperty);
                 _phase.ClearValue(Label.TextProperty);
+                _sourceVersion.ClearValue(Label.TextProperty);
                 _targetVersion.ClearValue(Label.TextProperty);
                 _versions.ClearValue(IsVisibleProperty);
                 _firmwareFileSelect.ClearValue(IsVisibleProperty);
@@ -420,6 +421,11 @@ class FirmwareUpdateControl : ContentView, IDisposable
                     converter: new LANTAREL.Converters.UpdateProcessPhaseConverter(),
                     fallbackValue: string.Empty
                 );
+                _sourceVersion.Bind<
+                    Label, GARRIRIA.Models.Factory.FirmwareUpdateProcess, GARRIRIA.Models.Factory.BelrofenVersion?>(
+                    Label.TextProperty,
+                    fup => fup.Version,
+                    mode: BindingMode.OneWay);
                 _targetVersion.Bind<
                     Label, GARRIRIA.Models.Factory.FirmwareUpdateProcess, GARRIRIA.Models.Factory.BelrofenVersion?>(
                     Label.TextProperty,

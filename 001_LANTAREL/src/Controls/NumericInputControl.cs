@@ -89,7 +89,7 @@ internal class NumericInputControl : Gui.Base.GuiControlBase
             Entry.TextProperty,
             static (NumericInputControl nic) => nic.Text,
             static (NumericInputControl nic, string value) => { nic.Text = value; },
-            mode: BindingMode.OneWayToSource,
+            mode: BindingMode.TwoWay,
             source: this);
         this._entry.Completed += this.OnEntryCompleted;
         this._entry.Unfocused += this.OnEntryUnfocused;

@@ -113,7 +113,9 @@ namespace LANTAREL.PageModels
                             {
                                 this.Device.Context.SelectedChannelId = channelId;
                                 // On a channel change the editor is replaced by a blank view and
-                                // the diagram is rebuilt for the selected channel.
+                                // the diagram is rebuilt for the selected channel; clearing Block
+                                // lets the closed editor's block be opened again.
+                                this.Block = null;
                                 ContentArea.Content.DisposeChildViews();
                                 this.ContentArea.Content = ServiceProvider.GetService<BlankView>();
                                 DiagramPresenter.Content.DisposeChildViews();

@@ -40,7 +40,11 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
 
     public string Guid { get; init; } = string.Empty;
 
-    public BelrofenVersion? TargetVersion { get; private set; }
+    public BelrofenVersion? TargetVersion
+    {
+        get => _targetVersion;
+        private set => SetProperty(ref _targetVersion, value);
+    }
 
     private bool _disposed;
     private string _selectedFirmwarePackage = string.Empty;
@@ -54,6 +58,7 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
     private FilePackageModel? _firmwareFilePackage;
     private FilePackageModel? _temporaryUpdatePackage;
     private BelrofenVersion? _version;
+    private BelrofenVersion? _targetVersion;
     private Phases _phase;
     private float _percent;
     private Device? _tmp;
@@ -205,11 +210,13 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
             throw new Exception(CoreResources.err_invalid_file_package);
         }
 
-        // TargetVersion is only taken while the device is operational; in later phases it keeps
-        // the value from the first call, and RestoreInfoBackup relies on it being set.
+        // TargetVersion and Version, the device's own, are only taken while the device is
+        // operational; in later phases they keep the values from the first call, and
+        // RestoreInfoBackup relies on TargetVersion being set.
         if (device.BelrofenSessionState == SessionState.Ok && _firmwareFilePackage.TryGet(PackageItem.Types.Firmware, device, out var result) == true)
         {
             TargetVersion = result!.Version;
+            Version = device.BelrofenVersion;
         }
     }
 
@@ -440,7 +447,7 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
 
     /// <summary>
     /// The device must report the version of the uploaded firmware; one that kept its old image
-    /// refused the package.
+    /// refused the package. The device then takes that version in place of the backup's.
     /// </summary>
     private void VerifyDeviceInfo(DeviceModel device)
     {
@@ -448,6 +455,8 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
         {
             throw new Exception(CoreResources.err_invalid_file_package);
         }
+
+        device.BelrofenVersion = TargetVersion!.Value;
 
         Phase = Phases.Cleanup;
     }

@@ -181,7 +181,9 @@ namespace GARRIRIA.Models.Factory
                     {
                         if (Device.Context.AllocatedInterfaces.TryGet(parameter.Value.ToUint(), out AllocatedInterfaceModel? @interface))
                         {
-                            Device.Context.AllocatedInterfaces.Remove(@interface);
+                            // The entry found goes, not an equal one: entries of other channels
+                            // with the same block alias are equal to it.
+                            Device.Context.AllocatedInterfaces.RemoveAt(Device.Context.AllocatedInterfaces.ToList().FindIndex(x => ReferenceEquals(x, @interface)));
                         }
                     }
                 }
