@@ -139,6 +139,12 @@ namespace LANTAREL.Controls
                         // set.
                         if (context.Channels.TryGetValue(context.SelectedChannelId, out var channel))
                         {
+                            if (control.Channel != null)
+                            {
+                                control.Channel.ApplicationChanging -= control.OnApplicationChanging;
+                                control.Channel.ApplicationChanged -= control.OnApplicationChanged;
+                            }
+
                             control.Channel = channel;
                             control.Channel.ApplicationChanging += control.OnApplicationChanging;
                             control.Channel.ApplicationChanged += control.OnApplicationChanged;
@@ -146,6 +152,7 @@ namespace LANTAREL.Controls
                     }
 
                     // Runs even when no channel was found, so the notice is shown.
+                    control.ClearApplication();
                     control.Update();
                 }
             }
@@ -162,9 +169,9 @@ namespace LANTAREL.Controls
         {
             if (channel.Parameters.TryGet(GARRIRIA.Models.Factory.Aliases.AppType, out var parameter))
             {
-                // Rebuilds only when the id differs from the one shown, so a repeated change event
-                // does not duplicate controls.
-                if (parameter.Value.ToUint() != CurrentApplication)
+                // Rebuilds when the id differs from the one shown or nothing is shown, so a repeated
+                // change event does not duplicate controls.
+                if ((parameter.Value.ToUint() != CurrentApplication) || (_content.Children.Count == 0))
                 {
                     Update();
                 }
@@ -255,8 +262,11 @@ namespace LANTAREL.Controls
                     _dimensions.Factor = 1.0d;
                 }
 
-                _content.Scale = _dimensions.Factor;
-                InvalidateMeasure();
+                if (_content.Scale != _dimensions.Factor)
+                {
+                    _content.Scale = _dimensions.Factor;
+                    InvalidateMeasure();
+                }
                 // The height reported is the scaled one. Example: height 300 at factor 0.5 plus 20
                 // padding gives 170.
                 return new(widthConstraint, Math.Abs(_dimensions.Height * _dimensions.Factor) + Padding.Top + Padding.Bottom);
