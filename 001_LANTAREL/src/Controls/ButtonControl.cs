@@ -37,7 +37,6 @@ namespace LANTAREL.Controls
         protected readonly Label _label;
         protected readonly Border _content;
         protected readonly ActivityIndicator _spinner;
-        readonly Animation _flashAnimation;
 
         readonly TapGestureRecognizer _tapGestureRecognizer;
         readonly PointerGestureRecognizer _pointerGestureRecognizer;
@@ -57,7 +56,6 @@ namespace LANTAREL.Controls
                 .Bind<Label, ButtonControl, FormattedString>(Label.FormattedTextProperty, bc => bc.FormattedText, mode: BindingMode.OneWay, source: this)
                 .Bind<Label, ButtonControl, string>(Label.FontFamilyProperty, bc => bc.FontFamily, mode: BindingMode.OneWay, source: this)
                 .Bind<Label, ButtonControl, double>(Label.FontSizeProperty, bc => bc.FontSize, mode: BindingMode.OneWay, source: this)
-                .Bind<Label, ButtonControl, double>(VisualElement.OpacityProperty, bc => bc.Opacity, mode: BindingMode.OneWay, source: this)
                 .Bind<Label, ButtonControl, Color>(Label.TextColorProperty, bc => bc.TextColor, mode: BindingMode.OneWay, source: this);
 
             // Background and corner radius are drawn by the inner border, not by this ContentView.
@@ -69,8 +67,6 @@ namespace LANTAREL.Controls
             .Bind<BorderControl, ButtonControl, CornerRadius>(BorderControl.CornerRadiusProperty, bc => bc.CornerRadius, mode: BindingMode.OneWay, source: this);
 
             Content = _content;
-
-            _flashAnimation = new Animation();
 
             _pointerGestureRecognizer = new PointerGestureRecognizer();
             _pointerGestureRecognizer.PointerEntered += OnPointerEntered;
@@ -233,9 +229,6 @@ namespace LANTAREL.Controls
 
                 // stop animation
                 DoStopFlashAnimation();
-                // The animation is aborted before it is disposed, so no further frame callback
-                // runs against it.
-                _flashAnimation.Dispose();
 
                 // reset
                 ClearValue(TextProperty);
@@ -281,11 +274,10 @@ namespace LANTAREL.Controls
         {
             if (bindable is ButtonControl bc)
             {
-                if (newValue is string value)
+                if (newValue is string or null)
                 {
-                    // A null Text is ignored here, and the label then falls back on its binding
-                    // alone.
-                    bc._label.Text = value;
+                    // A null Text clears the label text.
+                    bc._label.Text = newValue as string;
                 }
             }
         }
@@ -347,21 +339,22 @@ namespace LANTAREL.Controls
             // Captured once per start, so every frame blends toward the color in effect when the
             // flash began. A null background becomes Transparent.
             var oldColor = BackgroundColor ?? Colors.Transparent;
+            var flashAnimation = new Animation();
 
             // Scale is animated only when a scale other than 1.0 is requested. The color flash is
             // always added.
             if (scale != 1.0)
             {
-                _flashAnimation.Add(0, 1, new Animation(v => Scale = v, 1.0, scale, Easing.CubicOut));
+                flashAnimation.Add(0, 1, new Animation(v => Scale = v, 1.0, scale, Easing.CubicOut));
             }
             // Per-channel blend from opaque red at v = 0 back to the captured color at v = 1. With
             // oldColor (0.2, 0.4, 0.6, 1) and v = 0.5 the frame is (0.6, 0.2, 0.3, 1).
-            _flashAnimation.Add(0, 1, new Animation(v => BackgroundColor = new Color(1f - ((float)v * (1f - oldColor.Red)), (float)v * oldColor.Green, (float)v * oldColor.Blue, 1f - ((float)v * (1f - oldColor.Alpha))), 0.0, 1.0, Easing.SinOut));
+            flashAnimation.Add(0, 1, new Animation(v => BackgroundColor = new Color(1f - ((float)v * (1f - oldColor.Red)), (float)v * oldColor.Green, (float)v * oldColor.Blue, 1f - ((float)v * (1f - oldColor.Alpha))), 0.0, 1.0, Easing.SinOut));
 
             // Ticks every 16 ms over length ms. The name must match the one in
             // DoStopFlashAnimation, or the flash cannot be aborted. On finish, the local Scale and
             // BackgroundColor are cleared so values from the style and visual state apply again.
-            _flashAnimation.Commit(this, "CombinedAnimation", 16, length, Easing.Linear, (v, c) =>
+            flashAnimation.Commit(this, "CombinedAnimation", 16, length, Easing.Linear, (v, c) =>
             {
                 ClearValue(ScaleProperty);
                 ClearValue(BackgroundColorProperty);
