@@ -73,8 +73,8 @@ internal class ChannelControl : ContentView, IDisposable
                  new RowDefinition() { Height = GridLength.Auto },
                  ],
             Children = {
-                new BoxView() { BackgroundColor = BackgroundColor }.RowSpan(3).Width(10),
-                new BoxView() { BackgroundColor = BackgroundColor }.Height(10).Column(1),
+                new BoxView().Bind(VisualElement.BackgroundColorProperty, (ChannelControl cc) => cc.BackgroundColor, mode: BindingMode.OneWay, source: this).RowSpan(3).Width(10),
+                new BoxView().Bind(VisualElement.BackgroundColorProperty, (ChannelControl cc) => cc.BackgroundColor, mode: BindingMode.OneWay, source: this).Height(10).Column(1),
                 new StackLayout {
                     VerticalOptions = LayoutOptions.Center,
                     Padding = 10,
@@ -85,7 +85,7 @@ internal class ChannelControl : ContentView, IDisposable
                         _channelPropertiesButton.Width(40).Height(40)
                         }
                     }.Bind(VisualElement.BackgroundColorProperty, (ChannelControl cc) => cc.ForegroundColor, mode: BindingMode.OneWay, source: this).Column(1).Row(1),
-                new BoxView() { BackgroundColor = BackgroundColor }.Height(10).Column(1).Row(2),
+                new BoxView().Bind(VisualElement.BackgroundColorProperty, (ChannelControl cc) => cc.BackgroundColor, mode: BindingMode.OneWay, source: this).Height(10).Column(1).Row(2),
                 }
         };
 
@@ -212,6 +212,17 @@ internal class ChannelControl : ContentView, IDisposable
     {
         if (bindable is not ChannelControl control)
             return;
+
+        if (control._channelBlock != null)
+        {
+            control._channelBlock.ApplicationChanging -= control.OnApplicationChanging;
+            control._channelBlock.ApplicationChanged -= control.OnApplicationChanged;
+            if (control._channelBlock.LiveValues.TryGet(Aliases.Alerts, out var oldAlerts))
+                oldAlerts.PropertyChanged -= control.OnAlertsChanged;
+            if (control._channelBlock.LiveValues.TryGet(Aliases.Enable, out var oldEnable))
+                oldEnable.PropertyChanged -= control.OnEnableChanged;
+            control._channelBlock = null;
+        }
 
         if (newValue is DeviceModel device)
         {
