@@ -220,7 +220,7 @@ class FirmwareUpdateControl : ContentView, IDisposable
                     FileTypes = new Microsoft.Maui.Storage.FilePickerFileType(new Dictionary<Microsoft.Maui.Devices.DevicePlatform, IEnumerable<string>>(){
                         {
                             Microsoft.Maui.Devices.DevicePlatform.Android,
-                            new List<string>(){ "application/octetstream" }
+                            new List<string>(){ "application/octet-stream" }
                         },
                         {
                             Microsoft.Maui.Devices.DevicePlatform.WinUI,
