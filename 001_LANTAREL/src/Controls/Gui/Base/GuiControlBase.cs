@@ -614,10 +614,14 @@ internal abstract class GuiControlBase : ContentView, IDisposable
 
                 layout.Children.Add(control);
             }
+            else if (control is not null)
+            {
+                layout.Children.Add(control);
+            }
             // When a control was created, the last child is the control just added.
-            if (layout is Microsoft.Maui.Controls.Grid grid &&
-            (grid.Children.Last() is ContentView) &&
-            control is not null)
+            if (control is not null &&
+            layout is Microsoft.Maui.Controls.Grid grid &&
+            (grid.Children.Last() is ContentView))
             {
                 switch (callbackOptions)
                 {
