@@ -409,6 +409,19 @@ internal class MeasurePointsControl : Base.GuiControlBase
     /// <param name="newValue">The new value.</param>
     private static void CalibrationBlockPropertyChanged(BindableObject bindable, Object oldValue, Object newValue)
     {
+        if (bindable is MeasurePointsControl owner)
+        {
+            if (owner.InterfaceParameter is not null)
+            {
+                owner.InterfaceParameter.PropertyChanged -= owner.OnInterfaceParameterChanged;
+            }
+
+            if (owner.SignalTypeParameter is not null)
+            {
+                owner.SignalTypeParameter.PropertyChanged -= owner.OnSignalTypeParameterChanged;
+            }
+        }
+
         if (bindable is MeasurePointsControl control
             && newValue is CalibrationBlockModel configuration)
         {
