@@ -54,7 +54,7 @@ namespace LANTAREL.Controls.Gui
                         }
                         else if (dimensions.Width < 0)
                         {
-                            columnDefinition.Width = new GridLength(0, GridUnitType.Star);
+                            columnDefinition.Width = new GridLength(1, GridUnitType.Star);
                         }
                     }
 
