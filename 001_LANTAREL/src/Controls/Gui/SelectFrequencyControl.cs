@@ -215,7 +215,9 @@ namespace LANTAREL.Controls.Gui
             {
                 case nameof(this.Parameter.Value):
                     {
+                        this._suppressSelectedItemChangedEvent = true;
                         this.TrySelect(this.Parameter.Value);
+                        this._suppressSelectedItemChangedEvent = false;
                         this.RefreshTooltip();
                     }
                     break;
@@ -236,6 +238,12 @@ namespace LANTAREL.Controls.Gui
         /// </summary>
         private static void ParameterPropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
+            if (bindable is SelectFrequencyControl owner &&
+                oldValue is ParameterModel oldParameter)
+            {
+                oldParameter.PropertyChanged -= owner.OnParameterChanged;
+            }
+
             if (bindable is SelectFrequencyControl control &&
                 newValue is ParameterModel newParameter &&
                 control._itemsSource.Count > 0)
