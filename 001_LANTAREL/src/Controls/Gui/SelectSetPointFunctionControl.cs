@@ -154,6 +154,11 @@ namespace LANTAREL.Controls.Gui
 
         private static void ParameterPropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
+            if (bindable is SelectSetPointFunctionControl owner &&
+                oldValue is ParameterModel oldParameter)
+            {
+                oldParameter.PropertyChanged -= owner.OnParameterChanged;
+            }
             // Runs only if the list already has items when Parameter is set. If it is empty, there
             // is no subscription and no initial selection.
             if (bindable is SelectSetPointFunctionControl control &&
