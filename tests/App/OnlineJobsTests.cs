@@ -9,6 +9,7 @@ using LANTAREL.Controls.Gui.Base;
 using LANTAREL.Models.Messages;
 using GARRIRIA.Models.Broker;
 using LANTAREL.Views;
+using Stubs.Device;
 
 namespace BRIVEVIK.Tests.App;
 
@@ -171,7 +172,10 @@ public class OnlineJobsTests(HostFixture fixture)
     [Fact]
     public async Task Edits_AreWrittenToTheDevice_AndRefusedValuesStay()
     {
-        var (device, model) = await fixture.ConnectAsync("ON0008");
+        // The device refuses to switch channel 1 on again once it is off.
+        var seed = StandInDevice.ReadSeed(Path.Combine(AppContext.BaseDirectory, "device.json"));
+        var limited = seed.Parameters.Select(p => (p.Channel, p.FunctionBlock, p.Id) == (1u, 12u, 1u) ? p with { Maximum = 0 } : p).ToList();
+        var (device, model) = await fixture.ConnectAsync("ON0008", StandInDevice.Start(seed with { Serial = "ON0008", Parameters = limited }, Path.Combine(fixture.Folder, "pnp")));
         var channel = model.Context!.Channels[1];
         await fixture.SendAsync(NavigationControl.Commands.ToggleWriteProtection);
 
@@ -207,6 +211,10 @@ public class OnlineJobsTests(HostFixture fixture)
         var enable = await EditorControlAsync<SwitchControl>(channel.FunctionBlocks[12]);
         await fixture.OnUiAsync(() => Find<Switch>(enable).Single().IsToggled = false);
         Assert.True(await fixture.EventuallyAsync(() => device.Read(1, 12, 1) == "0"));
+        await fixture.OnUiAsync(() => Find<Switch>(enable).Single().IsToggled = true);
+        await fixture.SettleAsync();
+        Assert.Equal("0", device.Read(1, 12, 1));
+        Assert.False(await fixture.OnUiAsync(() => Find<Switch>(enable).Single().IsToggled));
         await PickAsync(await EditorControlAsync<SelectChannelEnableControl>(channel.FunctionBlocks[12]), "Off");
         Assert.True(await fixture.EventuallyAsync(() => device.Read(1, 12, 2) == "0"));
 

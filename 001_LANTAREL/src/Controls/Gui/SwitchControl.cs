@@ -187,13 +187,19 @@ internal class SwitchControl : GuiControlBase
             // assigned parameter never transmits it back to the device.
             if (Parameter.Address.Device is { IsConnected: true } && !_guiSwitch.Options.HasFlag(GuiModelBase.ControlOptions.Offline) && !_suppressIsToggledChangedEvent)
             {
-                // If Transmit reports failure, Parameter.Value keeps its old value and no
-                // IsToggled change is raised, although _isToggled already holds the new state.
+                // If Transmit reports failure, Parameter.Value keeps its old value and _isToggled
+                // is set back to the old state, so the switch follows the model again.
                 if (await Parameter.Transmit(0, new Value(val.ToString())))
                 {
                     // Writing Value raises the model's PropertyChanged, which refreshes the label
                     // in OnParameterChanged.
                     Parameter.Value = new Value(val.ToString());
+
+                    OnPropertyChanged(nameof(IsToggled));
+                }
+                else
+                {
+                    _isToggled = oldValue;
 
                     OnPropertyChanged(nameof(IsToggled));
                 }
