@@ -206,6 +206,9 @@ internal class TemperatureDiagramControl : GuiControlBase
     {
         if (bindable is not TemperatureDiagramControl control) return;
 
+        if (oldValue is ParameterModel oldElement)
+            oldElement.PropertyChanged -= control.OnParameterChanged;
+
         if (newValue is ParameterModel element)
         {
             // Update runs before subscribing, so the counters show the model's current values at
