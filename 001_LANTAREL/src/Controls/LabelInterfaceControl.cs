@@ -62,7 +62,7 @@ internal class LabelInterfaceControl : Gui.Base.GuiControlBase
                 Padding = CreateRasterThickness(gui.Paddings)
             }
             .Bind(Label.TextColorProperty,
-                static (LabelInterfaceControl lic) => lic.TextColor)
+                static (LabelInterfaceControl lic) => lic.TextColor, source: this)
             .CenterVertical();
 
         Style = LANTAREL.Resources.Styles.AppStyles.LabelInterfaceStyle;
@@ -70,8 +70,8 @@ internal class LabelInterfaceControl : Gui.Base.GuiControlBase
         Content = (View)new BorderControl
             {
                 Content = _label
-            }.Bind(BackgroundColorProperty,
-                static (LabelInterfaceControl lic) => lic.BackgroundColor);
+            }.Bind(VisualElement.BackgroundColorProperty,
+                static (LabelInterfaceControl lic) => lic.BackgroundColor, source: this);
 
         SetDimensions(gui);
     }
@@ -142,6 +142,8 @@ internal class LabelInterfaceControl : Gui.Base.GuiControlBase
     /// </summary>
     private static void ParameterPropertyChanged(BindableObject bindable, object oldValue, object newValue)
     {
+        if (bindable is LabelInterfaceControl owner && oldValue is ParameterModel oldParameter)
+            oldParameter.PropertyChanged -= owner.OnParameterPropertyChanged;
         if (bindable is LabelInterfaceControl control && newValue is ParameterModel parameter)
         {
             parameter.PropertyChanged += control.OnParameterPropertyChanged;
