@@ -177,7 +177,7 @@ internal class NavigationControl : ContentView, IDisposable
         }
 
         /// <summary>
-        /// Each call swaps between the normal and toggle pair by comparing with the current text.
+        /// Each call shows the toggle pair when state is true and the normal pair otherwise.
         /// Nothing changes unless both LabelToggle and SymbolToggle are non-empty.
         /// </summary>
         public void SetToggleState(bool state)
@@ -186,8 +186,8 @@ internal class NavigationControl : ContentView, IDisposable
                 && !string.IsNullOrEmpty(definition.LabelToggle)
                 && !string.IsNullOrEmpty(definition.SymbolToggle))
             {
-                _label.Text = _label.Text.Equals(definition.Label) ? definition.LabelToggle : definition.Label;
-                _symbol.Text = _symbol.Text.Equals(definition.Symbol) ? definition.SymbolToggle : definition.Symbol;
+                _label.Text = state ? definition.LabelToggle : definition.Label;
+                _symbol.Text = state ? definition.SymbolToggle : definition.Symbol;
             }
         }
 
