@@ -437,6 +437,11 @@ internal class NumericInputControl : Gui.Base.GuiControlBase
             return;
         }
 
+        if (oldValue is ParameterModel oldParameter)
+        {
+            oldParameter.PropertyChanged -= control.OnParameterChanged;
+        }
+
         if (newValue is ParameterModel parameter)
         {
             // The converter's Factor follows the parameter's Factor, so both the displayed text
@@ -447,7 +452,7 @@ internal class NumericInputControl : Gui.Base.GuiControlBase
                     static (ParameterModel parameter) => parameter.Factor,
                     mode: BindingMode.OneWay,
                     source: parameter);
-            // This subscription is removed in Dispose.
+            // This subscription is removed in Dispose or when the parameter is replaced.
             parameter.PropertyChanged += control.OnParameterChanged;
 
             // The borders are set only after Parameter holds the new value, because their setters
