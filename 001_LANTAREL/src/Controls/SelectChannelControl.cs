@@ -106,6 +106,13 @@ namespace LANTAREL.Controls
                 // clears the tabs and unsubscribes from the old device's context.
                 if (newValue is DeviceModel newDevice && newDevice.Context is not null)
                 {
+                    if (oldValue is DeviceModel previousDevice && previousDevice.Context is not null)
+                    {
+                        previousDevice.Context.PropertyChanged -= scc.OnDeviceContextPropertyChanged;
+                    }
+
+                    scc._itemsSource.Clear();
+
                     newDevice.Context.PropertyChanged += scc.OnDeviceContextPropertyChanged;
 
                     scc.Populate();
