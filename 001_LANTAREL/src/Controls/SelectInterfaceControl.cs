@@ -39,6 +39,7 @@ namespace LANTAREL.Controls {
             IsEditable = true;
             Device = device;
             _guiSelectInterface = gui;
+            _signalTypeFilter = _guiSelectInterface.SignalType;
             _itemsSource = new InterfacePickerItems();
             _itemsSource.Populate(Device, _guiSelectInterface.SignalFlow, _guiSelectInterface.SignalType, _guiSelectInterface.Options.HasFlag(GuiModelBase.ControlOptions.ReadOnly));
             _picker = new Picker { ItemsSource = _itemsSource };
@@ -209,6 +210,10 @@ namespace LANTAREL.Controls {
         /// suppressed so binding a parameter never transmits.
         /// </summary>
         private static void ParameterPropertyChanged(BindableObject bindable, object oldValue, object newValue) {
+
+            if (bindable is SelectInterfaceControl owner && oldValue is ParameterModel oldParameter) {
+                oldParameter.PropertyChanged -= owner.OnParameterChanged;
+            }
 
             if (bindable is SelectInterfaceControl control && newValue is ParameterModel parameter && control._itemsSource.Count > 0) {
                 parameter.PropertyChanged += control.OnParameterChanged;
