@@ -216,7 +216,7 @@ internal class TextInputControl : Gui.Base.GuiControlBase
             {
                 // HasFlag with the combined mask is true only when both Disable and Enable are
                 // set. Only then is a connected device skipped and the value stored locally.
-                if (parameter.Address.Device.IsConnected &&
+                if (parameter.Address.Device?.IsConnected == true &&
                    !gui.Options.HasFlag(GuiTextInputModel.ControlOptions.Disable | GuiTextInputModel.ControlOptions.Enable))
                 {
                     // A failed transmit leaves parameter.Value as it was, so the result below puts
