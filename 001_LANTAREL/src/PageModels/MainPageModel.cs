@@ -603,7 +603,7 @@ namespace LANTAREL.PageModels
                     PickerTitle = AppResources.select_firmware_package,
                     FileTypes = new FilePickerFileType(new Dictionary<DevicePlatform, IEnumerable<string>>
                     {
-                        { DevicePlatform.Android, new string[] { "application/octetstream" } },
+                        { DevicePlatform.Android, new string[] { "application/octet-stream" } },
                         { DevicePlatform.WinUI, new string[] { ".brivevik" } },
                     })
                 });
@@ -640,11 +640,15 @@ namespace LANTAREL.PageModels
                     }
                     catch (JalnenexNeedsUpdateException)
                     {
+                        if (Device.IsConnected)
+                            await Device.Disconnect();
                         await Microsoft.Maui.Controls.Application.Current.Windows[0].Page.DisplayAlert(AppResources.dlg_error, AppResources.device_only_usable_after_jalnenex_update, AppResources.cancel);
                     }
                     catch (Exception ex)
                     {
                         Logger.LogError(ex.Message);
+                        if (Device.IsConnected)
+                            await Device.Disconnect();
                         await Microsoft.Maui.Controls.Application.Current.Windows[0].Page.DisplayAlert(AppResources.dlg_error, AppResources.dlg_backup_error_invalid_package, AppResources.cancel);
                     }
                 }
@@ -724,7 +728,7 @@ namespace LANTAREL.PageModels
                 PickerTitle = AppResources.select_firmware_package,
                 FileTypes = new FilePickerFileType(new Dictionary<DevicePlatform, IEnumerable<string>>
                 {
-                    { DevicePlatform.Android, new string[] { "application/octetstream" } },
+                    { DevicePlatform.Android, new string[] { "application/octet-stream" } },
                     { DevicePlatform.WinUI, new string[] { ".brivevik" } },
                 })
             });
