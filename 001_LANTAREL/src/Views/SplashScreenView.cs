@@ -152,8 +152,6 @@ internal class SplashScreenView : BorderControl
     {
         base.MeasureOverride(widthConstraint, heightConstraint);
 
-        InvalidateMeasure();
-
         // The returned size ignores the height constraint and the children's measured size.
         // Math.Abs keeps the height non-negative.
         return new Size(widthConstraint, Math.Abs(widthConstraint / _aspect));
