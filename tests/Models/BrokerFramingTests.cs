@@ -45,6 +45,16 @@ public class BrokerFramingTests
     }
 
     [Fact]
+    public void SmpFrame_FollowedByTheStartOfTheNext_LeavesTheNextQueued()
+    {
+        var next = Frame.Create(Protocol.Groups.OS, Protocol.Operations.WriteRSP, Protocol.Commands.OS_RESET).Encode(Protocol.Formats.Console)[..4];
+        var queue = new ConcurrentQueue<byte>(Frame.Create(Protocol.Groups.OS, Protocol.Operations.WriteRSP, Protocol.Commands.OS_RESET).Encode(Protocol.Formats.Console).Concat(next));
+
+        Assert.NotNull(queue.ToFrame());
+        Assert.Equal(next, queue.ToArray());
+    }
+
+    [Fact]
     public void SmpFrame_WithABrokenCrc_IsRefused()
     {
         var bytes = Frame.Create(Protocol.Groups.OS, Protocol.Operations.WriteRSP, Protocol.Commands.OS_RESET).Encode(Protocol.Formats.Console);

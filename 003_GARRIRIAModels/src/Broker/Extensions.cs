@@ -231,14 +231,16 @@ namespace GARRIRIA.Models.Broker
                 // and the same bytes are tried again once more data has arrived.
                 var collector =  new Collector(Protocol.Formats.Console);
                 var copy = queue.ToList();
+                var consumed = 0;
 
                 foreach(var value in copy)
                 {
                     collector.Add(value);
+                    ++consumed;
 
                     if(collector.State == Collector.States.BodyCompleted)
                     {
-                        copy.ForEach(v =>
+                        copy.Take(consumed).ToList().ForEach(v =>
                         {
                             // Removes bytes from the live queue only while they still match the
                             // snapshot in order, so bytes appended after the snapshot are kept for
