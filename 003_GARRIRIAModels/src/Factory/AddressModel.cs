@@ -78,8 +78,7 @@ namespace GARRIRIA.Models.Factory
                 if (((other.FunctionBlockAlias != FunctionBlockAliases.Undefined) && (FunctionBlockAlias == other.FunctionBlockAlias))
                     || other.ChannelId == this.ChannelId)
                 {
-                    // Alias and Index are not compared, although GetHashCode includes them, so
-                    // equal addresses may hash differently.
+                    // Alias and Index are not compared, so GetHashCode leaves them out too.
                     if (other.FunctionBlockId == this.FunctionBlockId
                         && other.Id == this.Id)
                     {
@@ -90,7 +89,7 @@ namespace GARRIRIA.Models.Factory
             }
         }
 
-        public override int GetHashCode() => (ChannelId, FunctionBlockId, FunctionBlockAlias, Id, Alias, Index).GetHashCode();
+        public override int GetHashCode() => (FunctionBlockId, Id).GetHashCode();
 
         protected virtual AddressModel Create() => new AddressModel();
 
