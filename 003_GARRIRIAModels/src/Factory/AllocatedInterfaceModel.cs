@@ -3,7 +3,7 @@ using System;
 namespace GARRIRIA.Models.Factory
 {
     /// <summary>
-    /// Address with an assigned interface; equality ignores InterfaceId while the hash includes it.
+    /// Address with an assigned interface; equality and the hash ignore InterfaceId.
     /// </summary>
     public class AllocatedInterfaceModel : AddressModel, IEquatable<AllocatedInterfaceModel>
     {
@@ -39,7 +39,7 @@ namespace GARRIRIA.Models.Factory
             }
         }
 
-        public override int GetHashCode() => (ChannelId, FunctionBlockId, FunctionBlockAlias, Id, Alias, Index, InterfaceId).GetHashCode();
+        public override int GetHashCode() => (FunctionBlockId, Id).GetHashCode();
         #endregion
     }
 }
