@@ -19,8 +19,8 @@ public class AsyncQueueManager<TTask>
     public AsyncQueueManager(Func<TTask, Task> processItemAsync)
     {
         _processItemAsync = processItemAsync ?? throw new ArgumentNullException(nameof(processItemAsync));
-        // The loop is fire-and-forget, so an exception from a handler ends processing silently and
-        // later items are never handled.
+        // The loop is fire-and-forget, so an exception from a handler is caught inside the loop and
+        // later items are still handled.
         Task.Factory.StartNew(ProcessQueueAsync);
     }
 
@@ -47,7 +47,14 @@ public class AsyncQueueManager<TTask>
 
             if (_queue.TryDequeue(out var item))
             {
-                await _processItemAsync(item);
+                try
+                {
+                    await _processItemAsync(item);
+                }
+                catch (Exception)
+                {
+                    // Keep the loop running so later items are processed.
+                }
             }
         }
     }
