@@ -345,14 +345,14 @@ namespace GARRIRIA.Models.Factory
                                             /// NEW: Id used as index begins with 0 and cursor '0' means all! Additionally the DisplayIndex with the idx + 1.
                                             InterfaceModel io = new(i, 1, InterfaceModel.SignalFlowDirections.Input, signalType, "input_analog", (i + 1).ToString());
 
-                                            // The check compares Id only. An analog output with
-                                            // the same index as an existing analog input is
-                                            // therefore skipped too, because the analog input
-                                            // entries are added first.
+                                            // The check compares Id only. Analog outputs are
+                                            // checked separately, against the entries added after
+                                            // the analog inputs.
                                             if (!Interfaces.Any(x => x.Id == io.Id)) Interfaces.Add(io);
                                         }
                                     });
 
+                int analogOutputStart = Interfaces.Count();
                 if (configBlock.Parameters.TryGet(Aliases.AnalogOutputCount, out var analogOutputCount))
                     if (analogOutputCount.Value.ToUint() > 0)
                         for (uint i = 0; i < analogOutputCount.Value.ToUint(); ++i)
@@ -365,7 +365,7 @@ namespace GARRIRIA.Models.Factory
                                             /// NEW: Id used as index begins with 0 and cursor '0' means all! Additionally the DisplayIndex with the idx + 1.
                                             InterfaceModel io = new(i, 1, InterfaceModel.SignalFlowDirections.Output, signalType, "output_analog", (i + 1).ToString());
 
-                                            if (!Interfaces.Any(x => x.Id == io.Id)) Interfaces.Add(io);
+                                            if (!Interfaces.Skip(analogOutputStart).Any(x => x.Id == io.Id)) Interfaces.Add(io);
                                         }
                                     });
 
