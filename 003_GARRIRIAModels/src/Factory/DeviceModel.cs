@@ -436,7 +436,7 @@ public class DeviceModel(IFactoryService factoryService) : ObservableObject, IDi
     /// </summary>
     public async Task FromFilePackage(FilePackageModel filePackage, params PackageItem.Types[] without)
     {
-        if (without.Length > 0 || without.Contains(PackageItem.Types.Configuration))
+        if (without.Contains(PackageItem.Types.Configuration))
         {
             if (Context == null)
                 return;
@@ -446,7 +446,7 @@ public class DeviceModel(IFactoryService factoryService) : ObservableObject, IDi
         if (filePackage.Type is not FilePackageModel.Types.Parameter and not FilePackageModel.Types.Product)
             throw new InvalidPackageFileException();
 
-        if (without.Length > 0 || without.Contains(PackageItem.Types.Configuration))
+        if (without.Contains(PackageItem.Types.Configuration))
         {
             if (DeviceType.Equals(filePackage.DeviceType) is false)
                 throw new InvalidPackageFileException();
@@ -507,7 +507,7 @@ public class DeviceModel(IFactoryService factoryService) : ObservableObject, IDi
             else
                 throw new InvalidConfigurationException();
         }
-        else
+        else if (Context is null)
             throw new InvalidConfigurationException();
 
         if (Context is not null)
