@@ -149,40 +149,46 @@ public class DevicesCollection : ObservableCollection<DeviceModel>
             WeakReferenceMessenger.Default.Send(new DeviceMessage(DeviceMessage.Types.Identifying, device));
         }
 
-        if (device.IsAvailable)
+        try
         {
-            // A mode other than Belrofen or Bootloader counts as not identifiable. Any listed device
-            // with the same BelrofenGuid is then removed.
-            var identifyTask = device.Mode switch
+            if (device.IsAvailable)
             {
-                DeviceModel.Modes.Belrofen => TryIdentifyBelrofen(device),
-                DeviceModel.Modes.Bootloader => TryIdentifyBootloader(device),
-                _ => null
-            };
+                // A mode other than Belrofen or Bootloader counts as not identifiable. Any listed device
+                // with the same BelrofenGuid is then removed.
+                var identifyTask = device.Mode switch
+                {
+                    DeviceModel.Modes.Belrofen => TryIdentifyBelrofen(device),
+                    DeviceModel.Modes.Bootloader => TryIdentifyBootloader(device),
+                    _ => null
+                };
 
-            if (identifyTask != null)
-            {
-                await identifyTask.ConfigureAwait(false);
-                // Adds the device only when no item with the same BelrofenGuid exists, so reconnecting
-                // a known device does not duplicate it. This happens even when the attempt set
-                // IsSupported to false.
-                if (!Enumerable.Any(this, x => x.BelrofenGuid == device.BelrofenGuid))
+                if (identifyTask != null)
                 {
-                    base.Add(device);
+                    await identifyTask.ConfigureAwait(false);
+                    // Adds the device only when no item with the same BelrofenGuid exists, so reconnecting
+                    // a known device does not duplicate it. This happens even when the attempt set
+                    // IsSupported to false.
+                    if (!Enumerable.Any(this, x => x.BelrofenGuid == device.BelrofenGuid))
+                    {
+                        base.Add(device);
+                    }
+                }
+                else
+                {
+                    var item = Enumerable.FirstOrDefault(this, x => x.BelrofenGuid.Equals(device.BelrofenGuid));
+                    if (item != null)
+                    {
+                        await Remove(item);
+                    }
                 }
             }
-            else
-            {
-                var item = Enumerable.FirstOrDefault(this, x => x.BelrofenGuid.Equals(device.BelrofenGuid));
-                if (item != null)
-                {
-                    await Remove(item);
-                }
-            }
+
+            WeakReferenceMessenger.Default.Send(new DeviceMessage(DeviceMessage.Types.Identified, device));
         }
-
-        WeakReferenceMessenger.Default.Send(new DeviceMessage(DeviceMessage.Types.Identified, device));
-        _isIdentifying = false;
+        finally
+        {
+            _isIdentifying = false;
+        }
     }
 
     /// <summary>
