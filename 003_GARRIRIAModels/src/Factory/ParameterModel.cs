@@ -127,8 +127,8 @@ namespace GARRIRIA.Models.Factory
                 {
                     if (!string.IsNullOrEmpty(primary.Value))
                     {
-                        // Throws if the primary value is not a valid unsigned number.
-                        if (Convert.ToUInt32((string)primary.Value) is 0)
+                        // A primary value that is not a valid unsigned number is treated like a non-zero size.
+                        if (uint.TryParse((string)primary.Value, out var primaryAsUint) && primaryAsUint is 0)
                         {
                             return false;
                         }
