@@ -126,7 +126,7 @@ namespace GARRIRIA.Models.Files
             {
                 if (x.Type == type)
                 {
-                    if (type != PackageItem.Types.Firmware && x.Version == device.BelrofenVersion || x.Version >= device.BelrofenVersion)
+                    if (type != PackageItem.Types.Firmware ? x.Version == device.BelrofenVersion : x.Version >= device.BelrofenVersion)
                     {
                         if (string.IsNullOrEmpty(x.SerialNumber) || x.SerialNumber.Equals(device.SerialNumber))
                         {
@@ -309,9 +309,9 @@ namespace GARRIRIA.Models.Files
                 string result = string.Empty;
 
                 Contents.Where(x => x.FileName.Equals(fileName))
-                    .ForEach(async (x) =>
+                    .ForEach((x) =>
                     {
-                        using (MemoryStream stream = await Deflate(x))
+                        using (MemoryStream stream = Task.Run(() => Deflate(x)).GetAwaiter().GetResult())
                         {
                             using (StreamReader reader = new(stream))
                             {
