@@ -301,6 +301,9 @@ public partial class SerializationContext : global::System.Text.Json.Serializati
 
         writer.WriteStartObject();
 
+        writer.WriteBoolean("IsInvalid", ((global::Microsoft.Win32.SafeHandles.SafeHandleZeroOrMinusOneIsInvalid)value).IsInvalid);
+        writer.WriteBoolean("IsClosed", ((global::System.Runtime.InteropServices.SafeHandle)value).IsClosed);
+
         writer.WriteEndObject();
     }
 
