@@ -268,6 +268,8 @@ public partial class SerializationContext : JsonSerializerContext
 			writer.WriteString(PropName_port, property_port);
 		}
 
+		writer.WriteBoolean("is_connected", ((SupplierModel)value).IsConnected);
+
 		writer.WriteEndObject();
 	}
 
