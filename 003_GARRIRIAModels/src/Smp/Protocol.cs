@@ -91,7 +91,7 @@ public static class Protocol
 
 	public static ushort CRC16(string filePathName)
 	{
-		using ( var file = new FileStream(filePathName, FileMode.Open) )
+		using ( var file = new FileStream(filePathName, FileMode.Open, FileAccess.Read, FileShare.Read) )
 		{
 			ushort CRC = 0;
 			var buffer = new byte[1024];
