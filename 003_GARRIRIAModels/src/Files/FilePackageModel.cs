@@ -329,7 +329,7 @@ namespace GARRIRIA.Models.Files
             Ciphers.XTEA algorithm;
             MemoryStream result = new();
 
-            using (FileStream fileStreamSource = new(PackageFilePathName, FileMode.Open))
+            using (FileStream fileStreamSource = new(PackageFilePathName, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 using (ZipArchive zip = new(fileStreamSource, ZipArchiveMode.Read))
                 {
@@ -450,7 +450,7 @@ namespace GARRIRIA.Models.Files
                 }
                 else
                 {
-                    using FileStream fileStreamSource = new(filePathName, FileMode.Open);
+                    using FileStream fileStreamSource = new(filePathName, FileMode.Open, FileAccess.Read, FileShare.Read);
                     using ZipArchive zip = new(fileStreamSource, ZipArchiveMode.Read);
                     string index = Path.ChangeExtension(Filenames.Index, Filenames.EncryptedExtension);
 
@@ -613,7 +613,7 @@ namespace GARRIRIA.Models.Files
                         entry = zip.CreateEntry(item.FileName);
                         using (Stream entryStream = entry.Open())
                         {
-                            using (FileStream fileStream = new(item.SourceFilePathName, FileMode.Open))
+                            using (FileStream fileStream = new(item.SourceFilePathName, FileMode.Open, FileAccess.Read, FileShare.Read))
                             {
                                 switch (item.Type)
                                 {
