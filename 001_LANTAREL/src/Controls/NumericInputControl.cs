@@ -257,7 +257,7 @@ internal class NumericInputControl : Gui.Base.GuiControlBase
             {
                 // HasFlag with a combined mask is true only when both ReadOnly and WriteOnly are
                 // set. Only that combination skips transmission while the device is connected.
-                if (parameter.Address.Device.IsConnected && !gui.Options.HasFlag(GuiModelBase.ControlOptions.ReadOnly | GuiModelBase.ControlOptions.WriteOnly))
+                if (parameter.Address.Device?.IsConnected == true && !gui.Options.HasFlag(GuiModelBase.ControlOptions.ReadOnly | GuiModelBase.ControlOptions.WriteOnly))
                 {
                     // The stored value changes only after a successful transmit. On failure the
                     // formatting below writes the unchanged value back into the entry.

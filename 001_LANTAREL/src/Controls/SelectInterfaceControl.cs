@@ -99,7 +99,7 @@ namespace LANTAREL.Controls {
             if (sender is Picker picker && picker.SelectedItem is InterfacePickerItems.Item item &&
                             Parameter is not null && Device?.Context is not null && !_suppressSelectedItemChangedEvent) {
                 if (Device.Context.IsInterfaceAssignable(item.Interface)) {
-                    if (Parameter.Address.Device.IsConnected && !_guiSelectInterface.Options.HasFlag(GuiModelBase.ControlOptions.NoDataEvent)) {
+                    if (Parameter.Address.Device?.IsConnected == true && !_guiSelectInterface.Options.HasFlag(GuiModelBase.ControlOptions.NoDataEvent)) {
                         // The value is committed only after the device accepts it. On failure the
                         // picker returns to the parameter's current value.
                         if (await Parameter.Transmit(0, new Value(item.Id.ToString()))) {
@@ -136,7 +136,9 @@ namespace LANTAREL.Controls {
         /// </summary>
         private void OnParameterChanged(object sender, PropertyChangedEventArgs e) {
             if (e.PropertyName == nameof(ParameterModel.Value)) {
+                _suppressSelectedItemChangedEvent = true;
                 TrySelect(Parameter.Value);
+                _suppressSelectedItemChangedEvent = false;
                 UpdateAllocatedInterfaces();
             }
         }

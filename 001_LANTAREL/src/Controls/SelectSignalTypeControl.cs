@@ -154,7 +154,9 @@ namespace LANTAREL.Controls {
 
         private void OnParameterChanged(object sender, PropertyChangedEventArgs e) {
             if (e.PropertyName == nameof(ParameterModel.Value)) {
+                _suppressSelectedItemChangedEvent = true;
                 TrySelect(Parameter.Value);
+                _suppressSelectedItemChangedEvent = false;
             }
         }
 
@@ -173,6 +175,10 @@ namespace LANTAREL.Controls {
 
             // An empty item list skips both the subscription and the initial selection.
             // Suppression keeps the initial sync from transmitting.
+            if (bindable is SelectSignalTypeControl owner && oldValue is ParameterModel oldParameter) {
+                oldParameter.PropertyChanged -= owner.OnParameterChanged;
+            }
+
             if (bindable is SelectSignalTypeControl control && newValue is ParameterModel parameter && control._itemsSource.Count > 0) {
                 parameter.PropertyChanged += control.OnParameterChanged;
                 control._suppressSelectedItemChangedEvent = true;

@@ -280,6 +280,8 @@ internal class TextInputControl : Gui.Base.GuiControlBase
 
     private static void ParameterPropertyChanged(BindableObject bindable, object oldValue, object newValue)
     {
+        if (bindable is TextInputControl owner && oldValue is ParameterModel oldParameter)
+            oldParameter.PropertyChanged -= owner.OnParameterChanged;
         // A null new value, as when Dispose clears the property, attaches no handler.
         if (bindable is TextInputControl tic && newValue is ParameterModel parameter)
         {

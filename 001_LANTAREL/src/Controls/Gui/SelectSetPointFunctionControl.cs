@@ -139,7 +139,9 @@ namespace LANTAREL.Controls.Gui
             switch (e.PropertyName)
             {
                 case nameof(this.Parameter.Value):
+                    this._suppressSelectedItemChangedEvent = true;
                     this.TrySelect(this.Parameter.Value);
+                    this._suppressSelectedItemChangedEvent = false;
                     break;
             }
         }

@@ -221,6 +221,9 @@ internal class SwitchControl : GuiControlBase
     {
         if (bindable is not SwitchControl control) return;
 
+        if (oldValue is ParameterModel oldElement)
+            oldElement.PropertyChanged -= control.OnParameterChanged;
+
         if (newValue is ParameterModel element)
         {
             element.PropertyChanged += control.OnParameterChanged;

@@ -93,6 +93,11 @@ internal abstract class SelectParameterControl : GuiControlBase
 
     private static void ParameterPropertyChanged(BindableObject bindable, object oldValue, object newValue)
     {
+        if (bindable is SelectParameterControl owner && oldValue is ParameterModel oldParameter)
+        {
+            oldParameter.PropertyChanged -= owner.OnParameterChanged;
+        }
+
         if (bindable is SelectParameterControl control && newValue is ParameterModel parameter)
         {
             parameter.PropertyChanged += control.OnParameterChanged;
