@@ -48,10 +48,10 @@ internal class DifferencerControl : GuiControlBase {
             };
 
             // Binds the visibility value to the action controller
-            ((View)Content).Bind(IsVisibleProperty, nameof(GuiActionsController.IsVisible), source: Actions, mode: BindingMode.OneWay);
+            Content.Bind(IsVisibleProperty, nameof(GuiActionsController.IsVisible), source: Actions, mode: BindingMode.OneWay);
 
             // Assigns the frame size
-            ((View)Content).Width(RasterSize(gui.Width))
+            Content.Width(RasterSize(gui.Width))
                 .Height(RasterSize(gui.Height));
 
         #endregion

@@ -67,7 +67,7 @@ internal class LabelInterfaceControl : Gui.Base.GuiControlBase
 
         Style = LANTAREL.Resources.Styles.AppStyles.LabelInterfaceStyle;
 
-        Content = (View)new BorderControl
+        Content = new BorderControl
             {
                 Content = _label
             }.Bind(VisualElement.BackgroundColorProperty,

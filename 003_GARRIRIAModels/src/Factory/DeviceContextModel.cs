@@ -373,13 +373,13 @@ namespace GARRIRIA.Models.Factory
                     if (digitalInputCount.Value.ToUint() > 0)
                         for (uint i = 0; i < digitalInputCount.Value.ToUint(); ++i)
                             /// NEW: Id used as index begins with 0 and cursor '0' means all! Additionally the DisplayIndex with the idx + 1.
-                            Interfaces.Add(new(i, (uint)InterfaceModel.BaseIndexes.Digital, InterfaceModel.SignalFlowDirections.Input, InterfaceModel.SignalTypes.Digital, "input_digital", (i + 1).ToString()));
+                            Interfaces.Add(new(i, InterfaceModel.BaseIndexes.Digital, InterfaceModel.SignalFlowDirections.Input, InterfaceModel.SignalTypes.Digital, "input_digital", (i + 1).ToString()));
 
                 if (configBlock.Parameters.TryGet(Aliases.DigitalOutputCount, out var digitalOutputCount))
                     if (digitalOutputCount.Value.ToUint() > 0)
                         for (uint i = 0; i < digitalOutputCount.Value.ToUint(); ++i)
                             /// NEW: Id used as index begins with 0 and cursor '0' means all! Additionally the DisplayIndex with the idx + 1.
-                            Interfaces.Add(new(i, (uint)InterfaceModel.BaseIndexes.Digital, InterfaceModel.SignalFlowDirections.Output, InterfaceModel.SignalTypes.Digital, "output_digital", (i + 1).ToString()));
+                            Interfaces.Add(new(i, InterfaceModel.BaseIndexes.Digital, InterfaceModel.SignalFlowDirections.Output, InterfaceModel.SignalTypes.Digital, "output_digital", (i + 1).ToString()));
 
                 // Solenoids are labelled with letters instead of numbers: index 0 is "A", 1 is
                 // "B", and so on.
@@ -387,7 +387,7 @@ namespace GARRIRIA.Models.Factory
                     if (sol.Value.ToUint() > 0)
                         /// NEW: Id used as index begins with 0 and cursor '0' means all! Additionally the DisplayIndex with the idx + 1.
                         for (uint i = 0; i < sol.Value.ToUint(); ++i)
-                            Interfaces.Add(new(i, (uint)InterfaceModel.BaseIndexes.Solenoid, InterfaceModel.SignalFlowDirections.Output, InterfaceModel.SignalTypes.Solenoid, "solenoid", Convert.ToChar(65 + i).ToString()));
+                            Interfaces.Add(new(i, InterfaceModel.BaseIndexes.Solenoid, InterfaceModel.SignalFlowDirections.Output, InterfaceModel.SignalTypes.Solenoid, "solenoid", Convert.ToChar(65 + i).ToString()));
             }
         }
 

@@ -106,7 +106,7 @@ namespace GARRIRIA.Models.Factory
                     {
                         if (uint.TryParse(primary.Value.ToString(), out var valueAsUint))
                         {
-                            Value.Resize((uint)valueAsUint);
+                            Value.Resize(valueAsUint);
                         }
                     }
                 }
@@ -185,7 +185,7 @@ namespace GARRIRIA.Models.Factory
                         {
                             // The interface id minus its base index selects the element of the
                             // primary value, e.g. id 12 with base 10 reads element 2.
-                            if (primary.Value.TryGet((uint)(@struct.Id - @struct.BaseIndex), out string signalType))
+                            if (primary.Value.TryGet(@struct.Id - @struct.BaseIndex, out string signalType))
                             {
                                 Value = new Value(signalType);
                                 OnPropertyChanged(nameof(Value));
@@ -212,7 +212,7 @@ namespace GARRIRIA.Models.Factory
                         {
                             // Writes this value into the target at the interface's zero-based
                             // slot, the same offset rule as when reading.
-                            target.Value.TrySet((uint)(inter.Id - inter.BaseIndex), Value);
+                            target.Value.TrySet(inter.Id - inter.BaseIndex, Value);
                         }
                     }
                 }

@@ -43,7 +43,7 @@ namespace LANTAREL.Controls.Gui
 				}
 			};
 
-			_collectionView = (CollectionView)new CollectionView()
+			_collectionView = new CollectionView()
 			{
 				ItemsLayout = new LinearItemsLayout(ItemsLayoutOrientation.Vertical)
 				{

@@ -575,7 +575,7 @@ internal abstract class GuiControlBase : ContentView, IDisposable
             {
                 // The placeholder is added directly. It gets no actions, no editability binding
                 // and no grid position, because control stays null.
-                var c = new ContentView { Content = new Label().Text((string)$"No Control available for {model.Type}!") };
+                var c = new ContentView { Content = new Label().Text($"No Control available for {model.Type}!") };
                 layout.Children.Add(c);
             }
             #endregion
