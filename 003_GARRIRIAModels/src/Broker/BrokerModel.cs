@@ -53,10 +53,11 @@ public class BrokerModel : ObservableObject
         if (Contractors.TryGet(device, out Guid guid))
         {
             // Takes a snapshot with ToList so that removing items does not change the dictionary
-            // while it is being enumerated.
+            // while it is being enumerated. A caller still awaiting a removed order gets an
+            // OperationCanceledException; an order already answered keeps its result.
             foreach (var (Id, Order) in _orders.Where(x => x.Value.ContractorId == guid).ToList())
-                if (Order is not null)
-                    _orders.TryRemove(Id, out var _);
+                if (Order is not null && _orders.TryRemove(Id, out var _))
+                    Order.Exception(new OperationCanceledException());
         }
     }
 

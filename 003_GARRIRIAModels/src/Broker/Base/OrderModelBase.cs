@@ -144,7 +144,7 @@ namespace GARRIRIA.Models.Broker.Base
 
         public virtual void Exception(Exception exception)
         {
-            SetException(exception);
+            TrySetException(exception);
         }
 
         public uint CreateMessageId()
