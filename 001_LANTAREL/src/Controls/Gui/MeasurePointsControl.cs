@@ -23,7 +23,7 @@ internal class MeasurePointsControl : Base.GuiControlBase
     /// Rows on the right and the overview on the left both show the same _measurePoints collection,
     /// so an edit in one appears in the other.
     /// </summary>
-    private readonly VerticalStackLayout _measurePointsList;
+    private readonly CollectionView _measurePointsList;
     private readonly MeasurePointsView _measurePointsView;
     private readonly Slider _pointSlider;
 
@@ -74,11 +74,14 @@ internal class MeasurePointsControl : Base.GuiControlBase
 
         _measurePoints = MeasurePointsCollection.Create(2, device);
 
-        _measurePointsList = new VerticalStackLayout { Spacing = 5 };
-        // BindableLayout creates one ItemTemplate per point in the collection at once, with no
-        // virtualisation.
-        BindableLayout.SetItemTemplate(_measurePointsList, new DataTemplate(() => new ItemTemplate()));
-        BindableLayout.SetItemsSource(_measurePointsList, _measurePoints);
+        // Selecting a row picks the point that the slider adjusts.
+        _measurePointsList = new CollectionView {
+            ItemsLayout = new LinearItemsLayout(ItemsLayoutOrientation.Vertical) { ItemSpacing = 5 },
+            SelectionMode = SelectionMode.Single,
+            ItemTemplate = new DataTemplate(() => new ItemTemplate()),
+            ItemsSource = _measurePoints,
+        };
+        _measurePointsList.SelectionChanged += OnPointSelectionChanged;
 
         // The binding source is this control, and the bound field is readonly, so the view
         // receives the collection once and it is never replaced.
@@ -229,7 +232,8 @@ internal class MeasurePointsControl : Base.GuiControlBase
 
             // The row templates are detached from the collection before the collection itself is
             // disposed.
-            BindableLayout.SetItemsSource(_measurePointsList, null);
+            _measurePointsList.SelectionChanged -= OnPointSelectionChanged;
+            _measurePointsList.ItemsSource = null;
             _pointSlider.ValueChanged -= OnPointValueChanged;
 
             _measurePoints.Dispose();
