@@ -1,3 +1,4 @@
+using BRIVEVIK_Protobuf;
 using CommunityToolkit.Mvvm.Messaging;
 using GARRIRIA.Models.Factory;
 using GARRIRIA.Models.Factory.Base;
@@ -8,6 +9,7 @@ using LANTAREL.Controls.Gui;
 using LANTAREL.Controls.Gui.Base;
 using LANTAREL.Models.Messages;
 using GARRIRIA.Models.Broker;
+using GARRIRIA.Models.Broker.Base;
 using LANTAREL.Views;
 using Stubs.Device;
 
@@ -54,12 +56,17 @@ public class OnlineJobsTests(HostFixture fixture)
     public async Task Disconnect_ClosesTheSessionAndReturnsToTheDeviceList()
     {
         var (device, model) = await fixture.ConnectAsync("ON0002");
+        // A request sent and still waiting for the device's reply.
+        var contractor = fixture.Factory.Broker.Contractors.Single(c => c.Value.Device == model).Key;
+        var pending = new ProtobufOrder(contractor, new Request().Prepared(RequestTypes.GetParameter, parameterId: 1)) { State = IOrder.States.Processing };
+        fixture.Factory.Broker.Inject(pending);
 
         await fixture.SendAsync(NavigationControl.Commands.DisconnectDevice);
 
         Assert.True(await fixture.EventuallyAsync(() => !model.IsConnected && fixture.Model.ContentArea.Content is SelectDeviceView));
         Assert.Equal(NavigationControl.Levels.SelectDevice, await fixture.OnUiAsync(() => fixture.Model.NavigationArea.Level));
         Assert.Null(model.Session);
+        await Assert.ThrowsAsync<OperationCanceledException>(() => pending.Task.WaitAsync(TimeSpan.FromSeconds(5)));
         await fixture.UnplugAsync(device);
     }
 
@@ -119,6 +126,19 @@ public class OnlineJobsTests(HostFixture fixture)
             await fixture.SendAsync(command);
             Assert.Equal(model.Context.Blocks[block], await EditorAsync());
         }
+        // A measure point picked in the calibration editor's list is moved with the slider.
+        var points = (await InContentAsync<MeasurePointsControl>()).Single();
+        await fixture.OnUiAsync(() =>
+        {
+            var list = Find<CollectionView>(points).Single();
+            var point = list.ItemsSource.Cast<MeasurePoint>().First();
+            list.SelectedItem = point;
+            var slider = Find<Slider>(points).Single();
+            Assert.True(slider.IsVisible);
+            slider.Value = 50;
+            Assert.Equal(50u, point.Percent);
+            return true;
+        });
 
         await fixture.SendAsync(NavigationControl.Commands.CloseBlockEditor);
         Assert.IsType<BlankView>(await ContentAsync());
