@@ -24,6 +24,10 @@ namespace GARRIRIA.Models.Gui
 				case ActionFunctions.Ghosting:
 					IsGhosting = action.Logics.IsCombinedResult(action.Options);
 				break;
+
+				case ActionFunctions.Enabling:
+					IsGhosting = !action.Logics.IsCombinedResult(action.Options);
+				break;
 			}
 		}
 
