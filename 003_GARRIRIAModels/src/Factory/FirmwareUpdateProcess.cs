@@ -560,7 +560,7 @@ public class FirmwareUpdateProcess : ObservableObject, IDisposable
             // process at any phase.
             CheckFiles(device);
 
-            if (Phase == Phases.Init)
+            if (Phase == Phases.Init || Phase == Phases.RestoreInfoBackup)
             {
                 SetPhaseDependingOnDeviceSituation(device);
             }
