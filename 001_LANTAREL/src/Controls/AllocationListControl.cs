@@ -159,8 +159,9 @@ namespace LANTAREL.Controls
             {
                 switch (message.Value)
                 {
-                    // Only AllocationList messages with an AllocatedInterfaceModel payload have an
-                    // effect. Every other control type or payload is ignored.
+                    // Only SelectInterface messages that report a refused value with an
+                    // AllocatedInterfaceModel payload have an effect. Every other control type,
+                    // error or payload is ignored.
                     case GARRIRIA.Models.Gui.Base.GuiModelBase.ControlTypes.SelectInterface:
                         switch (message.Error)
                         {
