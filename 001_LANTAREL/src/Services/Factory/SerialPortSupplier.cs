@@ -46,8 +46,18 @@ namespace LANTAREL.Services.Factory
         private void OnDataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             var port = (SerialPort)sender;
-            var buffer = new byte[port.BytesToRead];
-            var read = port.Read(buffer, 0, buffer.Length);
+            byte[] buffer;
+            int read;
+            try
+            {
+                buffer = new byte[port.BytesToRead];
+                read = port.Read(buffer, 0, buffer.Length);
+            }
+            catch (InvalidOperationException)
+            {
+                // The port was closed while this event was on its way; its bytes go with it.
+                return;
+            }
             if (SettingsService.Debug.HasFlag(ISettingsService.DebugFlags.VerboseSerial))
             {
                 Logger.LogDebug("{Port} <- {Bytes}", Port, Convert.ToHexString(buffer, 0, read));
